@@ -1,0 +1,82 @@
+using System;
+using System.Runtime.InteropServices;
+
+#pragma warning disable 1591
+
+namespace Chilkat
+{
+    #if !NO_CK_EMPLOYEES
+    public partial class Formats : IDisposable
+    {
+        // Pointer to the external C++ object.
+        unsafe private ClsFormats* m_impl;
+
+        private Object m_lockImpl;
+
+        // Constructor
+        unsafe public Formats(void *impl)
+        {
+            // Save the pointer to the external C++ object..
+            m_impl = (ClsFormats *)impl;
+
+            m_lockImpl = new Object();
+            
+            if (m_impl != null)
+            	{Module1.apk((RefCountedObject *)m_impl)
+            	;}
+            Module1.ss = 4;
+        }
+
+        // Constructor
+        unsafe public Formats()
+        {
+            m_lockImpl = new Object();
+            m_impl = (ClsFormats *)Module1.ctq();
+            if (m_impl != null)
+            	{Module1.apk((RefCountedObject *)m_impl)
+            	;}
+            Module1.ss = 4;
+        }
+
+        unsafe public void *getImpl()
+        {
+            return (void *)m_impl;
+        }
+
+		public bool LastMethodSuccess {
+			[return: MarshalAs(UnmanagedType.U1)]
+			get { unsafe {
+                    if (m_impl == null) {return false;}
+					return Module1.aoh((ClsBase *)m_impl);
+				}
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set { unsafe {
+                    if (m_impl != null) {Module1.aog((ClsBase *)m_impl, value)
+                    ;}
+				}
+			}
+		}
+
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {iwu();}
+            else
+            {
+                iwv();
+            }
+
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+    }
+    #endif
+
+}

@@ -1,0 +1,96 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Chilkat {
+   public partial class ScMinidriver : IDisposable {
+        private object m_lockImpl;
+        private unsafe ClsScMinidriver* m_impl;
+
+        public unsafe ScMinidriver(void* impl)
+        {
+            this.m_impl = (ClsScMinidriver*)impl;
+            this.m_lockImpl = new object();
+            ClsScMinidriver* created = this.m_impl;
+            if (created != null)
+            {
+                // Takes a reference on the native object, so the wrapper shares it with whoever
+                // passed the pointer rather than owning it outright.
+                Module1.baq((RefCountedObject*)created);
+            }
+            Module1.aep = 464;
+        }
+
+        public unsafe ScMinidriver()
+        {
+            this.m_lockImpl = new object();
+            // A null result is tolerated; every member below then falls back to a default instead
+            // of dereferencing it.
+            ClsScMinidriver* created = Module1.gsi();
+            this.m_impl = created;
+            if (created != null)
+            {
+                Module1.baq((RefCountedObject*)created);
+            }
+            Module1.aep = 464;
+        }
+
+        public unsafe void* getImpl()
+        {
+            return (void*)this.m_impl;
+        }
+
+        public unsafe bool LastMethodSuccess {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get {
+                ClsScMinidriver* impl = this.m_impl;
+                // Without a native object there is no last call to report, so this reads as
+                // failure.
+                if (impl == null) {
+                    return false;
+                }
+                return Module1.azq((ClsBase*)impl);
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set {
+                ClsScMinidriver* impl = this.m_impl;
+                if (impl != null) {
+                    Module1.azp((ClsBase*)impl, value);
+                }
+            }
+        }
+
+        public unsafe int MaxContainers {
+             get {
+                ClsScMinidriver* impl = this.m_impl;
+                if (impl == null) {
+                    // Zero containers is returned when no native object exists.
+                    return 0;
+                }
+                return Module1.gsf(impl);
+            }
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            // True means an explicit Dispose call; false means the finalizer path.
+            if (A_0)
+            {
+                jpi();
+            }
+            else
+            {
+                jpj();
+            }
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            // After explicit disposal the finalizer must not release the native object a second
+            // time.
+            GC.SuppressFinalize(this);
+        }
+    }
+}

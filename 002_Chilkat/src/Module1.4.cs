@@ -1,0 +1,573 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Chilkat;
+
+partial class Module1
+{
+    /// <summary>
+    /// Native call that receives a ref-counted engine object. The task-finished handlers below pass
+    /// it the task pointer before that pointer is wrapped.
+    /// </summary>
+    [DllImport("PrineVel.DLL", CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    unsafe internal static extern void apk(RefCountedObject* p0);
+    /// <summary>
+    /// Abort-check handler for HttpCurl. The engine reads *abort after this returns, so it ends up
+    /// false unless a listener set Abort.
+    /// </summary>
+    unsafe internal static void ym(_HttpCurlCallback* c, bool* abort)
+    {
+        // With no place to write the answer, no listener is asked and no event fires.
+        if (abort == null)
+            return;
+        *abort = false;
+        // m_extension holds the GCHandle of the owning HttpCurl. A zero value makes the cast throw
+        // InvalidOperationException, so the handle must stay allocated for as long as the engine
+        // can call back.
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        // This is null when the target is gone or is not an HttpCurl. The event is then skipped
+        // and *abort keeps the false written above.
+        HttpCurl obj = gcHandle.Target as HttpCurl;
+        if (obj != null)
+        {
+            AbortCheckEventArgs ev = new AbortCheckEventArgs();
+            obj.FireAbortCheck(obj, ev);
+            if (ev.Abort)
+                *abort = true;
+        }
+
+    }
+
+    /// <summary>
+    /// Unlike the abort check, a null abort pointer still fires PercentDone. The listener's Abort
+    /// request is then dropped.
+    /// </summary>
+    unsafe internal static void yn(_HttpCurlCallback* c, Int32 pctDone, bool* abort)
+    {
+        // This is reset before listeners run, so a stale true from the engine never cancels the
+        // transfer.
+        if (abort != null)
+            *abort = false;
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        HttpCurl obj = gcHandle.Target as HttpCurl;
+        if (obj != null)
+        {
+            PercentDoneEventArgs ev = new PercentDoneEventArgs(pctDone);
+            obj.FirePercentDone(obj, ev);
+            // The null test is repeated because the method did not return early when abort was
+            // null.
+            if (abort != null && ev.Abort)
+                *abort = true;
+        }
+
+    }
+
+    unsafe internal static void yo(_HttpCurlCallback* c, sbyte* name, sbyte* value)
+    {
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        HttpCurl obj = gcHandle.Target as HttpCurl;
+        if (obj != null)
+        {
+            ProgressInfoEventArgs ev = new ProgressInfoEventArgs(name, value);
+            obj.FireProgressInfo(obj, ev);
+        }
+
+    }
+
+    unsafe internal static void yp(_HttpCurlCallback* c, sbyte* data)
+    {
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        HttpCurl obj = gcHandle.Target as HttpCurl;
+        if (obj != null)
+        {
+            TextDataEventArgs ev = new TextDataEventArgs(data);
+            obj.FireTextData(obj, ev);
+        }
+
+    }
+
+    /// <summary>
+    /// data and length go to the event args as given. A zero length yields an empty block, not a
+    /// skipped event.
+    /// </summary>
+    unsafe internal static void yq(_HttpCurlCallback* c, byte* data, UInt32 length)
+    {
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        HttpCurl obj = gcHandle.Target as HttpCurl;
+        if (obj != null)
+        {
+            BinaryDataEventArgs ev = new BinaryDataEventArgs(data,length);
+            obj.FireBinaryData(obj, ev);
+        }
+
+    }
+
+    /// <summary>
+    /// Task-finished handler. A null task returns before apk, so nothing goes back to the engine
+    /// and no event fires.
+    /// </summary>
+    unsafe internal static void yr(_HttpCurlCallback* c, ClsTask* pClsTask)
+    {
+        if (pClsTask == null)
+            return;
+        // apk must run before the Chilkat.Task wrapper exists and before any listener sees the
+        // task. Keep this order.
+        apk((RefCountedObject*)pClsTask);
+
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        HttpCurl obj = gcHandle.Target as HttpCurl;
+        if (obj != null)
+        {
+            // The wrapper holds the same native task pointer that apk just received.
+            TaskCompletedEventArgs ev = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+            obj.FireTaskCompleted(obj, ev);
+        }
+
+    }
+
+    /// <summary>
+    /// Follows the same abort-check rules as ym, for Imap: null abort means no event, and the
+    /// result defaults to false.
+    /// </summary>
+    unsafe internal static void yw(_ImapCallback* c, bool* abort)
+    {
+        if (abort == null)
+            return;
+        *abort = false;
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Imap obj = gcHandle.Target as Imap;
+        if (obj != null)
+        {
+            AbortCheckEventArgs ev = new AbortCheckEventArgs();
+            obj.FireAbortCheck(obj, ev);
+            if (ev.Abort)
+                *abort = true;
+        }
+
+    }
+
+    /// <summary>
+    /// Follows the same rule as yn: PercentDone fires even when abort is null, and Abort is then
+    /// ignored.
+    /// </summary>
+    unsafe internal static void yx(_ImapCallback* c, Int32 pctDone, bool* abort)
+    {
+        if (abort != null)
+            *abort = false;
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Imap obj = gcHandle.Target as Imap;
+        if (obj != null)
+        {
+            PercentDoneEventArgs ev = new PercentDoneEventArgs(pctDone);
+            obj.FirePercentDone(obj, ev);
+            if (abort != null && ev.Abort)
+                *abort = true;
+        }
+
+    }
+
+    unsafe internal static void yy(_ImapCallback* c, sbyte* name, sbyte* value)
+    {
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Imap obj = gcHandle.Target as Imap;
+        if (obj != null)
+        {
+            ProgressInfoEventArgs ev = new ProgressInfoEventArgs(name, value);
+            obj.FireProgressInfo(obj, ev);
+        }
+
+    }
+
+    unsafe internal static void yz(_ImapCallback* c, sbyte* data)
+    {
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Imap obj = gcHandle.Target as Imap;
+        if (obj != null)
+        {
+            TextDataEventArgs ev = new TextDataEventArgs(data);
+            obj.FireTextData(obj, ev);
+        }
+
+    }
+
+    unsafe internal static void za(_ImapCallback* c, byte* data, UInt32 length)
+    {
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Imap obj = gcHandle.Target as Imap;
+        if (obj != null)
+        {
+            BinaryDataEventArgs ev = new BinaryDataEventArgs(data,length);
+            obj.FireBinaryData(obj, ev);
+        }
+
+    }
+
+    /// <summary>
+    /// Follows the same null check and apk ordering as yr.
+    /// </summary>
+    unsafe internal static void zb(_ImapCallback* c, ClsTask* pClsTask)
+    {
+        if (pClsTask == null)
+            return;
+        apk((RefCountedObject*)pClsTask);
+
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Imap obj = gcHandle.Target as Imap;
+        if (obj != null)
+        {
+            TaskCompletedEventArgs ev = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+            obj.FireTaskCompleted(obj, ev);
+        }
+
+    }
+
+    /// <summary>
+    /// Follows the same abort-check rules as ym, for Js.
+    /// </summary>
+    unsafe internal static void zg(_JsCallback* c, bool* abort)
+    {
+        if (abort == null)
+            return;
+        *abort = false;
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Js obj = gcHandle.Target as Js;
+        if (obj != null)
+        {
+            AbortCheckEventArgs ev = new AbortCheckEventArgs();
+            obj.FireAbortCheck(obj, ev);
+            if (ev.Abort)
+                *abort = true;
+        }
+
+    }
+
+    /// <summary>
+    /// Follows the same rule as yn: PercentDone fires even when abort is null.
+    /// </summary>
+    unsafe internal static void zh(_JsCallback* c, Int32 pctDone, bool* abort)
+    {
+        if (abort != null)
+            *abort = false;
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Js obj = gcHandle.Target as Js;
+        if (obj != null)
+        {
+            PercentDoneEventArgs ev = new PercentDoneEventArgs(pctDone);
+            obj.FirePercentDone(obj, ev);
+            if (abort != null && ev.Abort)
+                *abort = true;
+        }
+
+    }
+
+    unsafe internal static void zi(_JsCallback* c, sbyte* name, sbyte* value)
+    {
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Js obj = gcHandle.Target as Js;
+        if (obj != null)
+        {
+            ProgressInfoEventArgs ev = new ProgressInfoEventArgs(name, value);
+            obj.FireProgressInfo(obj, ev);
+        }
+
+    }
+
+    unsafe internal static void zj(_JsCallback* c, sbyte* data)
+    {
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Js obj = gcHandle.Target as Js;
+        if (obj != null)
+        {
+            TextDataEventArgs ev = new TextDataEventArgs(data);
+            obj.FireTextData(obj, ev);
+        }
+
+    }
+
+    unsafe internal static void zk(_JsCallback* c, byte* data, UInt32 length)
+    {
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Js obj = gcHandle.Target as Js;
+        if (obj != null)
+        {
+            BinaryDataEventArgs ev = new BinaryDataEventArgs(data,length);
+            obj.FireBinaryData(obj, ev);
+        }
+
+    }
+
+    /// <summary>
+    /// Follows the same null check and apk ordering as yr, for Js.
+    /// </summary>
+    unsafe internal static void zl(_JsCallback* c, ClsTask* pClsTask)
+    {
+        if (pClsTask == null)
+            return;
+        apk((RefCountedObject*)pClsTask);
+
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Js obj = gcHandle.Target as Js;
+        if (obj != null)
+        {
+            TaskCompletedEventArgs ev = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+            obj.FireTaskCompleted(obj, ev);
+        }
+
+    }
+
+    /// <summary>
+    /// The MailMan handlers come in a different order from the others but keep the same rules.
+    /// </summary>
+    unsafe internal static void zq(_MailManCallback* c, sbyte* name, sbyte* value)
+    {
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        MailMan obj = gcHandle.Target as MailMan;
+        if (obj != null)
+        {
+            ProgressInfoEventArgs ev = new ProgressInfoEventArgs(name, value);
+            obj.FireProgressInfo(obj, ev);
+        }
+
+    }
+
+    /// <summary>
+    /// Follows the same rule as yn: PercentDone fires even when abort is null.
+    /// </summary>
+    unsafe internal static void zr(_MailManCallback* c, Int32 pctDone, bool* abort)
+    {
+        if (abort != null)
+            *abort = false;
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        MailMan obj = gcHandle.Target as MailMan;
+        if (obj != null)
+        {
+            PercentDoneEventArgs ev = new PercentDoneEventArgs(pctDone);
+            obj.FirePercentDone(obj, ev);
+            if (abort != null && ev.Abort)
+                *abort = true;
+        }
+
+    }
+
+    /// <summary>
+    /// Follows the same abort-check rules as ym, for MailMan.
+    /// </summary>
+    unsafe internal static void zs(_MailManCallback* c, bool* abort)
+    {
+        if (abort == null)
+            return;
+        *abort = false;
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        MailMan obj = gcHandle.Target as MailMan;
+        if (obj != null)
+        {
+            AbortCheckEventArgs ev = new AbortCheckEventArgs();
+            obj.FireAbortCheck(obj, ev);
+            if (ev.Abort)
+                *abort = true;
+        }
+
+    }
+
+    /// <summary>
+    /// Follows the same null check and apk ordering as yr, for MailMan.
+    /// </summary>
+    unsafe internal static void zt(_MailManCallback* c, ClsTask* pClsTask)
+    {
+        if (pClsTask == null)
+            return;
+        apk((RefCountedObject*)pClsTask);
+
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        MailMan obj = gcHandle.Target as MailMan;
+        if (obj != null)
+        {
+            TaskCompletedEventArgs ev = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+            obj.FireTaskCompleted(obj, ev);
+        }
+
+    }
+
+    /// <summary>
+    /// Fires once per mail-received notice from the engine. All six strings and sizeInBytes are
+    /// handed to EmailEventArgs as given, and sizeInBytes is signed 32-bit. No abort pointer exists
+    /// here, so listeners cannot stop the operation from this event.
+    /// </summary>
+    unsafe internal static void zu(_MailManCallback* c, sbyte* subject, sbyte* fromAddr, sbyte* fromName, sbyte* returnPath, sbyte* date, sbyte* uidl, Int32 sizeInBytes)
+    {
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        MailMan obj = gcHandle.Target as MailMan;
+        if (obj != null)
+        {
+            EmailEventArgs ev = new EmailEventArgs(subject,fromAddr,fromName,returnPath,date,uidl,sizeInBytes);
+            obj.FireEmailReceived(obj, ev);
+        }
+
+    }
+
+    /// <summary>
+    /// Follows the same abort-check rules as ym, for Mcp.
+    /// </summary>
+    unsafe internal static void zz(_McpCallback* c, bool* abort)
+    {
+        if (abort == null)
+            return;
+        *abort = false;
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Mcp obj = gcHandle.Target as Mcp;
+        if (obj != null)
+        {
+            AbortCheckEventArgs ev = new AbortCheckEventArgs();
+            obj.FireAbortCheck(obj, ev);
+            if (ev.Abort)
+                *abort = true;
+        }
+
+    }
+
+    /// <summary>
+    /// Follows the same rule as yn: PercentDone fires even when abort is null.
+    /// </summary>
+    unsafe internal static void aaa(_McpCallback* c, Int32 pctDone, bool* abort)
+    {
+        if (abort != null)
+            *abort = false;
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Mcp obj = gcHandle.Target as Mcp;
+        if (obj != null)
+        {
+            PercentDoneEventArgs ev = new PercentDoneEventArgs(pctDone);
+            obj.FirePercentDone(obj, ev);
+            if (abort != null && ev.Abort)
+                *abort = true;
+        }
+
+    }
+
+    unsafe internal static void aab(_McpCallback* c, sbyte* name, sbyte* value)
+    {
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Mcp obj = gcHandle.Target as Mcp;
+        if (obj != null)
+        {
+            ProgressInfoEventArgs ev = new ProgressInfoEventArgs(name, value);
+            obj.FireProgressInfo(obj, ev);
+        }
+
+    }
+
+    unsafe internal static void aac(_McpCallback* c, sbyte* data)
+    {
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Mcp obj = gcHandle.Target as Mcp;
+        if (obj != null)
+        {
+            TextDataEventArgs ev = new TextDataEventArgs(data);
+            obj.FireTextData(obj, ev);
+        }
+
+    }
+
+    unsafe internal static void aae(_McpCallback* c, byte* data, UInt32 length)
+    {
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Mcp obj = gcHandle.Target as Mcp;
+        if (obj != null)
+        {
+            BinaryDataEventArgs ev = new BinaryDataEventArgs(data,length);
+            obj.FireBinaryData(obj, ev);
+        }
+
+    }
+
+    /// <summary>
+    /// Follows the same null check and apk ordering as yr, for Mcp.
+    /// </summary>
+    unsafe internal static void aaf(_McpCallback* c, ClsTask* pClsTask)
+    {
+        if (pClsTask == null)
+            return;
+        apk((RefCountedObject*)pClsTask);
+
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Mcp obj = gcHandle.Target as Mcp;
+        if (obj != null)
+        {
+            TaskCompletedEventArgs ev = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+            obj.FireTaskCompleted(obj, ev);
+        }
+
+    }
+
+    /// <summary>
+    /// Follows the same abort-check rules as ym, for Mht.
+    /// </summary>
+    unsafe internal static void aak(_MhtCallback* c, bool* abort)
+    {
+        if (abort == null)
+            return;
+        *abort = false;
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Mht obj = gcHandle.Target as Mht;
+        if (obj != null)
+        {
+            AbortCheckEventArgs ev = new AbortCheckEventArgs();
+            obj.FireAbortCheck(obj, ev);
+            if (ev.Abort)
+                *abort = true;
+        }
+
+    }
+
+    /// <summary>
+    /// Follows the same rule as yn: PercentDone fires even when abort is null, and Abort is then
+    /// ignored.
+    /// </summary>
+    unsafe internal static void aal(_MhtCallback* c, Int32 pctDone, bool* abort)
+    {
+        if (abort != null)
+            *abort = false;
+        IntPtr iCb = new IntPtr(c->m_extension);
+        GCHandle gcHandle = (GCHandle)iCb;
+        Mht obj = gcHandle.Target as Mht;
+        if (obj != null)
+        {
+            PercentDoneEventArgs ev = new PercentDoneEventArgs(pctDone);
+            obj.FirePercentDone(obj, ev);
+            if (abort != null && ev.Abort)
+                *abort = true;
+        }
+
+    }
+}
