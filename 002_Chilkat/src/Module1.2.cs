@@ -3,12 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1 {
-	/// <summary>
-	/// Unmanaged marks the body as native code in this mixed-mode assembly. PreserveSig keeps the
-	/// declared signature with no HRESULT mapping.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal static extern void apk(RefCountedObject* p0);
 
 
 	/// <summary>

@@ -43,7 +43,7 @@ internal partial class Module1
         if (pClsTask != null)
         {
             // Bump the reference count of the shared object...
-            ck_tsw_sharedObjAddRef((RefCountedObject*)pClsTask);
+            apk((RefCountedObject*)pClsTask);
 
             // Task wraps the same native object pointer. The reference added above is taken before
             // the target check, so every non-null task passed in gains one reference, whether or
@@ -324,7 +324,7 @@ internal partial class Module1
         if (pClsTask != null)
         {
             // Bump the reference count of the shared object...
-            ck_tsw_sharedObjAddRef((RefCountedObject*)pClsTask);
+            apk((RefCountedObject*)pClsTask);
 
             TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Task((void*)pClsTask));
             IntPtr pCallbackData = new IntPtr(*(int*)((byte*)c + 20));
@@ -388,7 +388,7 @@ internal partial class Module1
         if (pClsTask != null)
         {
             // Bump the reference count of the shared object...
-            ck_tsw_sharedObjAddRef((RefCountedObject*)pClsTask);
+            apk((RefCountedObject*)pClsTask);
 
             TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Task((void*)pClsTask));
             IntPtr pCallbackData = new IntPtr(*(int*)((byte*)c + 20));

@@ -92,7 +92,7 @@ internal partial class Module1 {
       // The native task's count is raised before the managed wrapper exists. It is raised even
       // when the owner check below fails and no event fires, because the increment does not depend
       // on that check.
-      IncRefCount((RefCountedObject*)pClsTask);
+      apk((RefCountedObject*)pClsTask);
       System.IntPtr ownerHandle;
       Chilkat.Mht sender;
       System.IntPtr senderHandle;
@@ -239,7 +239,7 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe void OnOAuth2TaskCompleted(Chilkat._OAuth2Callback* c, ClsTask* pClsTask) {
     if (pClsTask != null) {
-      IncRefCount((RefCountedObject*)pClsTask);
+      apk((RefCountedObject*)pClsTask);
       System.IntPtr ownerHandle;
       Chilkat.OAuth2 sender;
       System.IntPtr senderHandle;
@@ -375,7 +375,7 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe void OnPdfTaskCompleted(Chilkat._PdfCallback* c, ClsTask* pClsTask) {
     if (pClsTask != null) {
-      IncRefCount((RefCountedObject*)pClsTask);
+      apk((RefCountedObject*)pClsTask);
       System.IntPtr ownerHandle;
       Chilkat.Pdf sender;
       System.IntPtr senderHandle;
@@ -510,7 +510,7 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe void OnPrivateKeyTaskCompleted(Chilkat._PrivateKeyCallback* c, ClsTask* pClsTask) {
     if (pClsTask != null) {
-      IncRefCount((RefCountedObject*)pClsTask);
+      apk((RefCountedObject*)pClsTask);
       System.IntPtr ownerHandle;
       Chilkat.PrivateKey sender;
       System.IntPtr senderHandle;
@@ -644,7 +644,7 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe void OnRestTaskCompleted(Chilkat._RestCallback* c, ClsTask* pClsTask) {
     if (pClsTask != null) {
-      IncRefCount((RefCountedObject*)pClsTask);
+      apk((RefCountedObject*)pClsTask);
       System.IntPtr ownerHandle;
       Chilkat.Rest sender;
       System.IntPtr senderHandle;

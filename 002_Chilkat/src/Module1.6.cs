@@ -7,13 +7,6 @@ using Chilkat;
 internal partial class Module1
 {
 
-/// <summary>
-/// This has no managed body and is implemented natively. PreserveSig keeps the native signature as
-/// declared, with no HRESULT translation. Callers pass a ClsTask cast to RefCountedObject*, so the
-/// pointer must refer to a refcounted native object.
-/// </summary>
-[MethodImpl(MethodImplOptions.Unmanaged|MethodImplOptions.PreserveSig)]
-unsafe internal extern static void apk(RefCountedObject* p0);
 
 // ---------------------------------------------------------------------------------------
 

@@ -10,12 +10,6 @@ using System.Security.Permissions;
   internal partial class Module1
   {
   /// <summary>
-  /// Implemented in native code. Each task completion handler calls it on the task before wrapping
-  /// it in a managed Task.
-  /// </summary>
-  [MethodImplAttribute (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-  internal extern static unsafe void apk(RefCountedObject* p0);
-  /// <summary>
   /// The callback block stores its owner's handle as a 32-bit value at offset 20. Every handler
   /// below reads it there, and the target is cast to the type that matches the callback kind.
   /// </summary>

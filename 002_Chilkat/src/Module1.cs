@@ -4,12 +4,6 @@ using Chilkat;
 
 internal partial class Module1
 {
-	/// <summary>
-	/// This is declared extern with Unmanaged and PreserveSig, so calls go straight to the native
-	/// function with its signature unchanged. It has no managed body.
-	/// </summary>
-	[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    unsafe internal static extern void apk(RefCountedObject *p0);
 
     /// <summary>
     /// Forwards the native abort poll to the Ai object. The flag is cleared first, so every path

@@ -20,7 +20,7 @@ namespace Chilkat {
 			m_lockImpl = new object();
 
 			// Same class code as the other constructor.
-			NativeModule.CurrentObjectType = 464;
+			Module1.aep = 464;
 		}
 
 		/// <summary>
@@ -31,8 +31,8 @@ namespace Chilkat {
 			m_lockImpl = new Object();
 
 			// Instantiate the native class
-			m_impl = NativeModule.ChilkatAccounts_Create();
-			NativeModule.CurrentObjectType = 464;
+			m_impl = Module1.ChilkatAccounts_Create();
+			Module1.aep = 464;
 		}
 		/// <summary>
 		/// Internal Method. Intended for internal use only.
@@ -55,7 +55,7 @@ namespace Chilkat {
 					Monitor.Exit(m_lockImpl);
 					return false;
 				}
-				bool ret = NativeModule.ChilkatAccounts_getLastMethodSuccess((ClsBase*)impl);
+				bool ret = Module1.aoh((ClsBase*)impl);
 				Monitor.Exit(m_lockImpl);
 				return ret; 
 			}
@@ -68,9 +68,27 @@ namespace Chilkat {
 					Monitor.Exit(m_lockImpl);
 					return;
 				}
-				NativeModule.ChilkatAccounts_putLastMethodSuccess((ClsBase*)impl,value);
+				Module1.aog((ClsBase*)impl,value);
 				Monitor.Exit(m_lockImpl);
 			}
+		}
+
+		/// <summary>
+		/// Releases this wrapper's reference on its engine object, once.
+		/// </summary>
+		private unsafe void dispose()
+		{
+			lock (m_lockImpl)
+			{
+				if (m_impl != null)
+					Module1.DecRefCount((RefCountedObject*)m_impl);
+				m_impl = null;
+			}
+		}
+
+		private void disposeOnFinalize()
+		{
+			dispose();
 		}
 
 		/// <summary>

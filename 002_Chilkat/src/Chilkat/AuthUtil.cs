@@ -13,18 +13,18 @@ public unsafe AuthUtil(void *impl)
     m_lockImpl = new object();
     // Adopted pointers get their own reference, so this wrapper and the caller each hold one; a
     // null pointer leaves the wrapper inert.
-    if (m_impl != null) NativeLib.AddRef((RefCountedObject*)m_impl);
-    // The type code is written to a shared NativeLib field on every construction, not stored per
+    if (m_impl != null) Module1.apk((RefCountedObject*)m_impl);
+    // The type code is written to a shared Module1 field on every construction, not stored per
     // instance, so the last object built sets it.
-    NativeLib.ObjectTypeId = 464;
+    Module1.aep = 464;
 }
 
 public unsafe AuthUtil()
 {
     m_lockImpl = new object();
-    m_impl = NativeLib.CreateAuthUtil();
-    if (m_impl != null) NativeLib.AddRef((RefCountedObject*)m_impl);
-    NativeLib.ObjectTypeId = 464;
+    m_impl = Module1.CreateAuthUtil();
+    if (m_impl != null) Module1.apk((RefCountedObject*)m_impl);
+    Module1.aep = 464;
 }
 
 public unsafe void *getImpl()
@@ -36,12 +36,30 @@ public unsafe void *getImpl()
 public unsafe bool LastMethodSuccess
 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    get { return (m_impl == null) ? false : NativeLib.GetLastMethodSuccess((ClsBase*)m_impl); }
+    get { return (m_impl == null) ? false : Module1.aoh((ClsBase*)m_impl); }
     [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    set { if (m_impl != null) NativeLib.SetLastMethodSuccess((ClsBase*)m_impl,value); }
+    set { if (m_impl != null) Module1.aog((ClsBase*)m_impl,value); }
 }
 
 
+
+/// <summary>
+/// Releases this wrapper's reference on its engine object, once.
+/// </summary>
+private unsafe void m_Dispose()
+{
+    lock (m_lockImpl)
+    {
+        if (m_impl != null)
+            Module1.DecRefCount((RefCountedObject*)m_impl);
+        m_impl = null;
+    }
+}
+
+private void m_Finalize()
+{
+    m_Dispose();
+}
 
 [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 

@@ -46,6 +46,13 @@ namespace Chilkat
 
         }
 
+		protected virtual unsafe void Dispose(bool disposing)
+		{
+			if (m_impl != null)
+				Module1.DecRefCount((RefCountedObject*)m_impl);
+			m_impl = null;
+		}
+
 		public void Dispose()
 		{
 			Dispose(true);

@@ -22,11 +22,11 @@ namespace Chilkat {
 			{
 			    // Both constructors add a reference, so this wrapper holds its own count on the
 			    // native object even when the caller passed one it already owns.
-			    global::Chilkat.ChilkatNative.Module1.CkBase_AddRef((RefCountedObject *)m_impl);
+			    Module1.apk((RefCountedObject *)m_impl);
 			}
 			// Set after every construction, including a null impl, so it reflects the most recent
 			// wrapper built rather than a successful one.
-			global::Chilkat.ChilkatNative.Module1.LastObjectTypeId = 464;
+			Module1.aep = 464;
 
 
 		}
@@ -39,13 +39,13 @@ namespace Chilkat {
 			m_lockImpl = new Object();
 
 			// Creation may return null; the wrapper then stays usable but inert.
-			ClsCertChain *obj = global::Chilkat.ChilkatNative.Module1.CertChain_Create();
+			ClsCertChain *obj = Module1.CertChain_Create();
 			m_impl = obj;
 			if (m_impl != null)
 			{
-			    global::Chilkat.ChilkatNative.Module1.CkBase_AddRef((RefCountedObject *)m_impl);
+			    Module1.apk((RefCountedObject *)m_impl);
 			}
-			global::Chilkat.ChilkatNative.Module1.LastObjectTypeId = 464;
+			Module1.aep = 464;
 
 
 		}
@@ -72,7 +72,7 @@ namespace Chilkat {
 				if (m_impl == null)
 				    return false;
 
-				return global::Chilkat.ChilkatNative.Module1.CertChain_getLastMethodSuccess((ClsBase *)m_impl);
+				return Module1.aoh((ClsBase *)m_impl);
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -80,7 +80,7 @@ namespace Chilkat {
 				if (m_impl == null)
 				    return;
 
-				global::Chilkat.ChilkatNative.Module1.CertChain_putLastMethodSuccess((ClsBase *)m_impl, value);
+				Module1.aog((ClsBase *)m_impl, value);
 			}
 		}
 
@@ -94,7 +94,7 @@ namespace Chilkat {
 				if (m_impl == null)
 				    return 0;
 
-				return global::Chilkat.ChilkatNative.Module1.CertChain_getNumCerts(m_impl);
+				return Module1.CertChain_getNumCerts(m_impl);
 			}
 		}
 
@@ -108,7 +108,7 @@ namespace Chilkat {
 				if (m_impl == null)
 				    return 0;
 
-				return global::Chilkat.ChilkatNative.Module1.CertChain_getNumExpiredCerts(m_impl);
+				return Module1.CertChain_getNumExpiredCerts(m_impl);
 			}
 		}
 
@@ -124,8 +124,26 @@ namespace Chilkat {
 				if (m_impl == null)
 				    return false;
 
-				return global::Chilkat.ChilkatNative.Module1.CertChain_getReachesRoot(m_impl);
+				return Module1.CertChain_getReachesRoot(m_impl);
 			}
+		}
+
+		/// <summary>
+		/// Releases this wrapper's reference on its engine object, once.
+		/// </summary>
+		private unsafe void ReleaseManaged()
+		{
+			lock (m_lockImpl)
+			{
+				if (m_impl != null)
+					Module1.DecRefCount((RefCountedObject*)m_impl);
+				m_impl = null;
+			}
+		}
+
+		private void ReleaseNative()
+		{
+			ReleaseManaged();
 		}
 
 		/// <summary>

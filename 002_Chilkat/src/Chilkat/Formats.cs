@@ -24,7 +24,7 @@ namespace Chilkat
             if (m_impl != null)
             	{Module1.apk((RefCountedObject *)m_impl)
             	;}
-            Module1.ss = 4;
+            Module1.aep = 4;
         }
 
         // Constructor
@@ -35,7 +35,7 @@ namespace Chilkat
             if (m_impl != null)
             	{Module1.apk((RefCountedObject *)m_impl)
             	;}
-            Module1.ss = 4;
+            Module1.aep = 4;
         }
 
         unsafe public void *getImpl()
@@ -57,6 +57,24 @@ namespace Chilkat
 				}
 			}
 		}
+
+        /// <summary>
+        /// Releases this wrapper's reference on its engine object, once.
+        /// </summary>
+        private unsafe void iwu()
+        {
+            lock (m_lockImpl)
+            {
+                if (m_impl != null)
+                    Module1.DecRefCount((RefCountedObject*)m_impl);
+                m_impl = null;
+            }
+        }
+
+        private void iwv()
+        {
+            iwu();
+        }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -8,9 +8,19 @@ namespace Chilkat
     
 
     #if !NO_CK_FTPTREE_CALLBACK
+	/// <summary>
+	/// The Ftp2.SyncTree method can take a callback object that fires events for each file or directory synchronized.
+	/// </summary>
 	public class FtpTreeEventArgs : EventArgs, IDisposable
 	{
+		/// <summary>
+		/// Set only at construction and never changed afterwards, so one instance describes a single
+		/// file or directory.
+		/// </summary>
 		string m_path;
+		/// <summary>
+		/// The only field callers can change; the synchronizing code reads it after the event returns.
+		/// </summary>
 		bool m_skip;
         long m_numBytes;
 
@@ -24,6 +34,7 @@ namespace Chilkat
         unsafe public FtpTreeEventArgs(sbyte* path)
         {
             m_path = CkMarshal.Utf8ToString(path);
+            // Reports zero bytes when the path-only constructor is used.
             m_numBytes = 0;
             m_skip = false;
         }
@@ -32,15 +43,24 @@ namespace Chilkat
         {
         }
 
+		/// <summary>
+		/// The current file or directory path
+		/// </summary>
 		public String Path {
 			get { return m_path; }
 		}
 
+        /// <summary>
+        /// The current number of bytes that have been transferred.
+        /// </summary>
         public long NumBytes
         {
             get { return m_numBytes; }
         }
 
+		/// <summary>
+		/// Set to true to skip this file or directory (i.e. not synchronize it).
+		/// </summary>
 		public bool Skip {
 			[return: MarshalAs(UnmanagedType.U1)]
 			get { return m_skip; }

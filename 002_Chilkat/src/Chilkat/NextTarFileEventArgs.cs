@@ -5,7 +5,11 @@ using System.Runtime.InteropServices;
 // titled "You can turn off these warnings the same way warnings are commonly disabled."
 #pragma warning disable 1591
 namespace Chilkat {
-	public class NextTarFileEventArgs: EventArgs, IDisposable
+	/// <summary>
+	/// Raised once per tar entry. Setting Skip to true before the handler returns marks that entry
+	/// to be skipped.
+	/// </summary>
+	public partial class NextTarFileEventArgs: EventArgs, IDisposable
 	{
 		private string m_fileName;
 		private long m_fileSize;

@@ -23,10 +23,10 @@ namespace Chilkat {
             {
                 // An adopted pointer gets its own reference, so the caller keeps ownership of the
                 // reference it already held.
-                Chilkat.ChilkatObject.chilkat_RefCountedObject_addRef(pObj);
+                Module1.apk((RefCountedObject *)pObj);
             }
 
-            Chilkat.ChilkatObject.chilkatSetLastError(464);
+            Module1.aep = 464;
         }
 
         public OAuth1()
@@ -35,15 +35,15 @@ namespace Chilkat {
             {
                 m_lockImpl = new object();
 
-                m_impl = Chilkat.ChilkatObject.chilkat_createClsOAuth1();
+                m_impl = Module1.chilkat_createClsOAuth1();
                 if (m_impl != null)
                 {
                     // The new object also gets an addRef, so its count includes this wrapper's
                     // reference; both constructors leave the count in the same state.
-                    Chilkat.ChilkatObject.chilkat_RefCountedObject_addRef(m_impl);
+                    Module1.apk((RefCountedObject *)m_impl);
                 }
 
-                Chilkat.ChilkatObject.chilkatSetLastError(464);
+                Module1.aep = 464;
             }
         }
 
@@ -71,7 +71,7 @@ namespace Chilkat {
                     if (m_impl == null)
                        return false;
 
-                    return Chilkat.ChilkatObject.chilkat_hasLastMethodSucceeded((ClsBase *)m_impl);
+                    return Module1.aoh((ClsBase *)m_impl);
                 }
             }
             [param: MarshalAs(UnmanagedType.U1)]
@@ -81,10 +81,28 @@ namespace Chilkat {
                     // With no native object, setting the value is silently ignored.
                     if (m_impl != null) 
                     {
-                        Chilkat.ChilkatObject.chilkat_setLastMethodSuccess((ClsBase *)m_impl,value);
+                        Module1.aog((ClsBase *)m_impl,value);
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Releases this wrapper's reference on its engine object, once.
+        /// </summary>
+        private unsafe void DisposeManaged()
+        {
+            lock (m_lockImpl)
+            {
+                if (m_impl != null)
+                    Module1.DecRefCount((RefCountedObject*)m_impl);
+                m_impl = null;
+            }
+        }
+
+        private void FinalizeUnmanaged()
+        {
+            DisposeManaged();
         }
 
         [HandleProcessCorruptedStateExceptions]

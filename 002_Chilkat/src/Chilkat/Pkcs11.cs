@@ -36,16 +36,16 @@ namespace Chilkat {
 					m_impl = (ClsPkcs11 *)impl;
 					m_lockImpl = new object();
 					if (m_impl != null) {
-						_ckxwAddRef((RefCountedObject *)m_impl);
+						Module1.apk((RefCountedObject *)m_impl);
 					}
 		
 					// Global library setup runs only when auto-init is switched on, and only on
 					// this wrapping path.
-					if (ClsBase._ckxwGetAutoInitVersion32()) {
-						_ckxwSetSocketsDll32Auto(ClsBase._ckxwGetAutoSocketsDll32());
-						_ckxwSetStringBuffersMode(ClsBase._ckxwGetAutoStringBuffers());
-						ClsBase.CkInit32();
-						ClsBase._ckxwAssertInitDone32();
+					if (Module1._ckxwGetAutoInitVersion32()) {
+						Module1._ckxwSetSocketsDll32Auto(Module1._ckxwGetAutoSocketsDll32());
+						Module1._ckxwSetStringBuffersMode(Module1._ckxwGetAutoStringBuffers());
+						Module1.CkInit32();
+						Module1._ckxwAssertInitDone32();
 					}
 				}
 
@@ -57,10 +57,10 @@ namespace Chilkat {
 					m_lockImpl = new object();
 					// Creation can yield null; the null check below then leaves the wrapper inert
 					// instead of throwing.
-					ClsPkcs11 *tmp_m_impl = _ckxwCreatePkcs1132();
+					ClsPkcs11 *tmp_m_impl = Module1._ckxwCreatePkcs1132();
 					m_impl = tmp_m_impl;
 					if (m_impl != null) {
-						_ckxwAddRef((RefCountedObject *)m_impl);
+						Module1.apk((RefCountedObject *)m_impl);
 					}
 				}
 
@@ -88,7 +88,7 @@ namespace Chilkat {
 					return false;
 				}
 
-				return ClsBase._ckxwGetLastMethodSuccess32((ClsBase *)impl);
+				return Module1.aoh((ClsBase *)impl);
 			}
 				[param: MarshalAs(UnmanagedType.U1)]
 			set {
@@ -96,7 +96,7 @@ namespace Chilkat {
 
 				impl = (ClsPkcs11 *)m_impl;
 				if (impl != null) {
-					ClsBase._ckxwSetLastMethodSuccess32((ClsBase *)impl, value);
+					Module1.aog((ClsBase *)impl, value);
 				}
 			}
 		}
@@ -117,10 +117,28 @@ namespace Chilkat {
 				}
 
 
-				return ClsPkcs11._ckGetNumCerts32(impl);
+				return Module1._ckGetNumCerts32(impl);
 
 
 			}
+		}
+
+		/// <summary>
+		/// Releases this wrapper's reference on its engine object, once.
+		/// </summary>
+		private unsafe void CkDispose32()
+		{
+			lock (m_lockImpl)
+			{
+				if (m_impl != null)
+					Module1.DecRefCount((RefCountedObject*)m_impl);
+				m_impl = null;
+			}
+		}
+
+		private void CkFinalize32()
+		{
+			CkDispose32();
 		}
 
 		// Internally called by the Dispose method to clean up unmanaged resources.

@@ -59,14 +59,14 @@ namespace Chilkat
 		}
 	}
 	/// <summary>
-	/// Progress data for an FTP operation. Abort starts false and a listener sets it to true to ask
+	/// Progress data for an operation. Abort starts false and a listener sets it to true to ask
 	/// that the operation stop.
 	/// </summary>
-	public class FtpPercentDoneEventArgs : EventArgs
+	public class PercentDoneEventArgs : EventArgs
 	{
 		private int m_percentDone;
 		private bool m_abort;
-		public FtpPercentDoneEventArgs(int pctDone)
+		public PercentDoneEventArgs(int pctDone)
 		{
 			this.m_percentDone = pctDone;
 			this.m_abort = false;
@@ -99,7 +99,7 @@ namespace Chilkat
 		}
 	}
 	/// <summary>
-	/// Progress data for a mail operation, with the same cancel flag as the FTP arguments.
+	/// Progress data for a mail operation, with the same cancel flag as the general arguments.
 	/// </summary>
 	public class MailPercentDoneEventArgs : EventArgs
 	{
@@ -136,7 +136,7 @@ namespace Chilkat
 		}
 	}
 	/// <summary>
-	/// Progress data for an unzip operation, with the same cancel flag as the FTP arguments.
+	/// Progress data for an unzip operation, with the same cancel flag as the general arguments.
 	/// </summary>
 	public class UnzipPercentDoneEventArgs : EventArgs
 	{
@@ -173,7 +173,7 @@ namespace Chilkat
 		}
 	}
 	/// <summary>
-	/// Progress data for writing a zip, with the same cancel flag as the FTP arguments.
+	/// Progress data for writing a zip, with the same cancel flag as the general arguments.
 	/// </summary>
 	public class WriteZipPercentDoneEventArgs : EventArgs
 	{
@@ -215,17 +215,7 @@ namespace Chilkat
 /// and the following callback structs follow the same pattern.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-internal struct Crypt2Callback
-{
-	private long m_alignment;
-}
-[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
 internal struct DhCallback
-{
-	private long m_alignment;
-}
-[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-internal struct DkimCallback
 {
 	private long m_alignment;
 }
@@ -235,47 +225,12 @@ internal struct DsaCallback
 	private long m_alignment;
 }
 [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-internal struct GzipCallback
-{
-	private long m_alignment;
-}
-[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-internal struct ImapCallback
-{
-	private long m_alignment;
-}
-[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-internal struct MhtCallback
-{
-	private long m_alignment;
-}
-[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
 internal struct RssCallback
 {
 	private long m_alignment;
 }
 [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-internal struct SocketCallback
-{
-	private long m_alignment;
-}
-[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
 internal struct SocksProxyCallback
-{
-	private long m_alignment;
-}
-[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-internal struct SshCallback
-{
-	private long m_alignment;
-}
-[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-internal struct UnixCompressCallback
-{
-	private long m_alignment;
-}
-[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-internal struct UploadCallback
 {
 	private long m_alignment;
 }
@@ -286,7 +241,7 @@ namespace Chilkat
 	/// alignment while Size fixes the full footprint.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-	internal struct _CompressCallback
+	internal struct _CompressionCallback
 	{
 		private long m_alignment;
 	}
@@ -301,8 +256,236 @@ namespace Chilkat
 		private long m_alignment;
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-	internal struct _FtpCallback
+	internal struct _Ftp2Callback
 	{
 		private long m_alignment;
 	}
+	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _Crypt2Callback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _DkimCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _GzipCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Explicit, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _ImapCallback
+	{
+		[FieldOffset(0)] private long m_alignment;
+		[FieldOffset(20)] internal int m_extension;
+	}
+	[StructLayout(LayoutKind.Explicit, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _MhtCallback
+	{
+		[FieldOffset(0)] private long m_alignment;
+		[FieldOffset(20)] internal int m_extension;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _SocketCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _SshCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _UnixCompressCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _UploadCallback
+	{
+		private long m_alignment;
+	}
+	/// <summary>
+	/// Callback blocks of the other components: the engine keeps the owner's GCHandle as an int at
+	/// byte 20, the slot every handler reads.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _AiCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _As2Callback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _AuthGoogleCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _Bz2Callback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _CertCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _CodeSignCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _DnsCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _HttpCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Explicit, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _HttpCurlCallback
+	{
+		[FieldOffset(0)] private long m_alignment;
+		[FieldOffset(20)] internal int m_extension;
+	}
+	[StructLayout(LayoutKind.Explicit, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _JsCallback
+	{
+		[FieldOffset(0)] private long m_alignment;
+		[FieldOffset(20)] internal int m_extension;
+	}
+	[StructLayout(LayoutKind.Explicit, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _MailManCallback
+	{
+		[FieldOffset(0)] private long m_alignment;
+		[FieldOffset(20)] internal int m_extension;
+	}
+	[StructLayout(LayoutKind.Explicit, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _McpCallback
+	{
+		[FieldOffset(0)] private long m_alignment;
+		[FieldOffset(20)] internal int m_extension;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _OAuth2Callback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _PdfCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _PrivateKeyCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _RestCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _SCardCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _ScpCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _SecretsCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _SFtpCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _SpiderCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _SshTunnelCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _StreamCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _TarCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _TrustedRootsCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _WebSocketCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _XmlDSigGenCallback
+	{
+		private long m_alignment;
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _ZipCallback
+	{
+		private long m_alignment;
+	}
+	/// <summary>
+	/// A managed stream as the engine sees it: the Stream's GCHandle at byte 40, the end-of-stream
+	/// flag at byte 52.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Size = 56), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct _ckDnStream
+	{
+		private long m_alignment;
+	}
+}
+/// <summary>
+/// The stream handlers' slots (cr: a Stream's GCHandle, cs: a byte array's) and the engine's I/O
+/// parameters and log, passed through unread.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+internal struct cr
+{
+	private long m_alignment;
+}
+[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+internal struct cs
+{
+	private long m_alignment;
+}
+[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+internal struct LogBase
+{
+	private long m_alignment;
+}
+[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+internal struct _ckIoParams
+{
+	private long m_alignment;
 }

@@ -16,7 +16,7 @@ namespace Chilkat {
             {
                 // Takes a reference on the native object, so the wrapper shares it with whoever
                 // passed the pointer rather than owning it outright.
-                Module1.baq((RefCountedObject*)created);
+                Module1.apk((RefCountedObject*)created);
             }
             Module1.aep = 464;
         }
@@ -30,7 +30,7 @@ namespace Chilkat {
             this.m_impl = created;
             if (created != null)
             {
-                Module1.baq((RefCountedObject*)created);
+                Module1.apk((RefCountedObject*)created);
             }
             Module1.aep = 464;
         }
@@ -49,13 +49,13 @@ namespace Chilkat {
                 if (impl == null) {
                     return false;
                 }
-                return Module1.azq((ClsBase*)impl);
+                return Module1.aoh((ClsBase*)impl);
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set {
                 ClsScMinidriver* impl = this.m_impl;
                 if (impl != null) {
-                    Module1.azp((ClsBase*)impl, value);
+                    Module1.aog((ClsBase*)impl, value);
                 }
             }
         }
@@ -69,6 +69,24 @@ namespace Chilkat {
                 }
                 return Module1.gsf(impl);
             }
+        }
+
+        /// <summary>
+        /// Releases this wrapper's reference on its engine object, once.
+        /// </summary>
+        private unsafe void jpi()
+        {
+            lock (m_lockImpl)
+            {
+                if (m_impl != null)
+                    Module1.DecRefCount((RefCountedObject*)m_impl);
+                m_impl = null;
+            }
+        }
+
+        private void jpj()
+        {
+            jpi();
         }
 
         [HandleProcessCorruptedStateExceptions]

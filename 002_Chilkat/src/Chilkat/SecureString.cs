@@ -13,9 +13,9 @@ namespace Chilkat {
             m_lockImpl = new Object();
             ClsSecureString* tmp_impl = m_impl;
             if (tmp_impl != null) {
-                Module1.ChilkatObjectRef_AddRef((RefCountedObject*)tmp_impl);
+                Module1.apk((RefCountedObject*)tmp_impl);
             }
-            Module1.s_lastErrorLogId = 464;
+            Module1.aep = 464;
         }
         public unsafe SecureString() {
             m_lockImpl = new Object();
@@ -24,9 +24,9 @@ namespace Chilkat {
             ClsSecureString* tmp_impl = Module1.ChilkatObjectRef_CppConstruct13();
             m_impl = tmp_impl;
             if (tmp_impl != null) {
-                Module1.ChilkatObjectRef_AddRef((RefCountedObject*)tmp_impl);
+                Module1.apk((RefCountedObject*)tmp_impl);
             }
-            Module1.s_lastErrorLogId = 464;
+            Module1.aep = 464;
         }
         /// <summary>
         /// Returns the raw native pointer without adding a reference, so the caller must not
@@ -46,7 +46,7 @@ namespace Chilkat {
                     return false;
                 }
                 else {
-                    return Module1.ChilkatObjectRef_get_LastMethodSuccess((ClsBase*)tmp_impl);
+                    return Module1.aoh((ClsBase*)tmp_impl);
                 }
             }
             [param:MarshalAs(UnmanagedType.U1)]
@@ -55,7 +55,7 @@ namespace Chilkat {
                 tmp_impl = m_impl;
                 // Setting the flag is silently ignored when no native object exists.
                 if (tmp_impl != null) {
-                    Module1.ChilkatObjectRef_put_LastMethodSuccess((ClsBase*)tmp_impl, value);
+                    Module1.aog((ClsBase*)tmp_impl, value);
                 }
             }
         }
@@ -82,6 +82,24 @@ namespace Chilkat {
             }
         }
         
+        /// <summary>
+        /// Releases this wrapper's reference on its engine object, once.
+        /// </summary>
+        private unsafe void DisposeManaged()
+        {
+            lock (m_lockImpl)
+            {
+                if (m_impl != null)
+                    Module1.DecRefCount((RefCountedObject*)m_impl);
+                m_impl = null;
+            }
+        }
+
+        private void DisposeUnmanaged()
+        {
+            DisposeManaged();
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {

@@ -10,6 +10,9 @@ namespace Chilkat
 	public partial class ServerSentEvent : IDisposable
 		{
 
+		/// <summary>
+		/// Lock object is created in both constructors but never read by the members shown here.
+		/// </summary>
 		private Object m_lockImpl;
 		private unsafe ClsServerSentEvent *m_impl;
 
@@ -26,7 +29,7 @@ namespace Chilkat
 			// A null impl is accepted and kept, and every member checks m_impl first, so such a
 			// wrapper reports false, 0 or null instead of failing.
 			if (m_impl != null) Module1.apk((RefCountedObject *)m_impl);
-			Module1.ss = 4;
+			Module1.aep = 4;
 			}
 
 
@@ -38,7 +41,7 @@ namespace Chilkat
 			m_lockImpl = new Object();
 			m_impl = Module1.gnx();
 			if (m_impl != null) Module1.apk((RefCountedObject *)m_impl);
-			Module1.ss = 4;
+			Module1.aep = 4;
 			}
 
 
@@ -76,6 +79,24 @@ namespace Chilkat
 			}
 
 		
+		/// <summary>
+		/// Releases this wrapper's reference on its engine object, once.
+		/// </summary>
+		private unsafe void jdh()
+		{
+			lock (m_lockImpl)
+			{
+				if (m_impl != null)
+					Module1.DecRefCount((RefCountedObject*)m_impl);
+				m_impl = null;
+			}
+		}
+
+		private void jdi()
+		{
+			jdh();
+		}
+
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 			{

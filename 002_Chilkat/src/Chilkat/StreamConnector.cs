@@ -4,7 +4,7 @@ using System;
 // titled "You can turn off these warnings the same way warnings are commonly disabled."
 #pragma warning disable 1591
 namespace Chilkat {
-	public class StreamConnector: IDisposable
+	public partial class StreamConnector: IDisposable
 	{
 		public StreamConnector()
 		{

@@ -4,6 +4,9 @@ using System.Security.Permissions;
 using System.Runtime.ExceptionServices;
 namespace Chilkat
 {
+    	/// <summary>
+    	/// A utility for working with URLs.
+    	/// </summary>
     	public partial class Url : IDisposable {
 
 		// This is a reference to the C++ implementation.
@@ -22,29 +25,40 @@ namespace Chilkat
 			if (m_impl != null)
 			{
 				// Keep track of the number of references to this C++ instance.
-				ChilkatNative.AddRef((RefCountedObject *)m_impl);
+				Module1.apk((RefCountedObject *)m_impl);
 			}
-			ChilkatNative.ObjectTypeId = 4;
+			Module1.aep = 4;
 
 		}
 
+		/// <summary>
+		/// Creates a new Url backed by a new native implementation object.
+		/// </summary>
 		public unsafe Url()
 		{
 		    m_lockImpl = new object();
-			m_impl = ChilkatNative.CkUrl_Create();
+			m_impl = Module1.CkUrl_Create();
 			if (m_impl != null)
 			{
 				// Keep track of the number of references to this C++ instance.
-				ChilkatNative.AddRef((RefCountedObject *)m_impl);
+				Module1.apk((RefCountedObject *)m_impl);
 			}
-			ChilkatNative.ObjectTypeId = 4;
+			Module1.aep = 4;
 
 		}
 		private object m_lockImpl;
+		/// <summary>
+		/// Returns a pointer to the underlying C++ implementation object of the Url.
+		/// For advanced interop programmers only.
+		/// </summary>
 		// Return the native_impl pointer (this is a C++ ptr to the C++ object instance).
 		// Never touch the native_impl directly -- always get it via this simple function.
 		public unsafe void *getImpl() { return m_impl; }
 
+		/// <summary>
+		/// This property is set for every method call. It is a better alternative to checking the
+		/// return value of every method call.
+		/// </summary>
 		public unsafe bool LastMethodSuccess {
 			get {
 				ClsUrl *tmp;
@@ -53,13 +67,13 @@ namespace Chilkat
 				if (tmp == null) {
 					return false;
 				}
-				return ChilkatNative.CkUrl_getLastMethodSuccess((ClsBase *)tmp);
+				return Module1.aoh((ClsBase *)tmp);
 			}
 			set {
 				ClsUrl *tmp;
 				tmp = m_impl;
 				if (tmp != null) {
-					ChilkatNative.CkUrl_putLastMethodSuccess((ClsBase *)tmp,value);
+					Module1.aog((ClsBase *)tmp,value);
 				}
 			}
 		}
@@ -67,6 +81,9 @@ namespace Chilkat
 
 
 
+		/// <summary>
+		/// The port number in the URL.
+		/// </summary>
 		public unsafe int Port {
 			get {
 				ClsUrl *impl;
@@ -75,11 +92,14 @@ namespace Chilkat
 				if (impl == null) {
 					return 0;
 				}
-				return ChilkatNative.CkUrl_port(impl);
+				return Module1.CkUrl_port(impl);
 			}
 		}
 
 
+		/// <summary>
+		/// True if the URL starts with "https:", otherwise false.
+		/// </summary>
 		public unsafe bool Ssl {
 			get {
 				ClsUrl *impl;
@@ -87,7 +107,7 @@ namespace Chilkat
 				if (impl == null) {
 					return false;
 				}
-				return ChilkatNative.CkUrl_ssl(impl);
+				return Module1.CkUrl_ssl(impl);
 			}
 		}
 
@@ -100,6 +120,24 @@ namespace Chilkat
 
 		                    
 
+
+		/// <summary>
+		/// Releases this wrapper's reference on its engine object, once.
+		/// </summary>
+		private unsafe void ReleaseManaged()
+		{
+			lock (m_lockImpl)
+			{
+				if (m_impl != null)
+					Module1.DecRefCount((RefCountedObject*)m_impl);
+				m_impl = null;
+			}
+		}
+
+		private void ReleaseNative()
+		{
+			ReleaseManaged();
+		}
 
 		[HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {

@@ -42,17 +42,17 @@ namespace Chilkat {
 					m_impl = (ClsXmlCertVault *)impl;
 					m_lockImpl = new object();
 					if (m_impl != null) {
-						_ckxwAddRef((RefCountedObject *)m_impl);
+						Module1.apk((RefCountedObject *)m_impl);
 					}
 		
 					// When auto-init is enabled, the sockets and string-buffer modes are set
 					// before the library is initialised, and initialisation is then asserted
 					// complete.
-					if (ClsBase._ckxwGetAutoInitVersion32()) {
-						_ckxwSetSocketsDll32Auto(ClsBase._ckxwGetAutoSocketsDll32());
-						_ckxwSetStringBuffersMode(ClsBase._ckxwGetAutoStringBuffers());
-						ClsBase.CkInit32();
-						ClsBase._ckxwAssertInitDone32();
+					if (Module1._ckxwGetAutoInitVersion32()) {
+						Module1._ckxwSetSocketsDll32Auto(Module1._ckxwGetAutoSocketsDll32());
+						Module1._ckxwSetStringBuffersMode(Module1._ckxwGetAutoStringBuffers());
+						Module1.CkInit32();
+						Module1._ckxwAssertInitDone32();
 					}
 				}
 
@@ -64,10 +64,10 @@ namespace Chilkat {
 					m_lockImpl = new object();
 					// A null result is tolerated: the reference is skipped and the wrapper reports
 					// failure from then on.
-					ClsXmlCertVault *tmp_m_impl = _ckxwCreateXmlCertVault32();
+					ClsXmlCertVault *tmp_m_impl = Module1._ckxwCreateXmlCertVault32();
 					m_impl = tmp_m_impl;
 					if (m_impl != null) {
-						_ckxwAddRef((RefCountedObject *)m_impl);
+						Module1.apk((RefCountedObject *)m_impl);
 					}
 				}
 
@@ -94,7 +94,7 @@ namespace Chilkat {
 					return false;
 				}
 
-				return ClsBase._ckxwGetLastMethodSuccess32((ClsBase *)impl);
+				return Module1.aoh((ClsBase *)impl);
 			}
 				[param: MarshalAs(UnmanagedType.U1)]
 			set {
@@ -103,11 +103,29 @@ namespace Chilkat {
 				impl = (ClsXmlCertVault *)m_impl;
 				if (impl != null) {
 					// Setting the flag on a null vault is silently ignored.
-					ClsBase._ckxwSetLastMethodSuccess32((ClsBase *)impl, value);
+					Module1.aog((ClsBase *)impl, value);
 				}
 			}
 		}
 
+
+		/// <summary>
+		/// Releases this wrapper's reference on its engine object, once.
+		/// </summary>
+		private unsafe void CkDispose32()
+		{
+			lock (m_lockImpl)
+			{
+				if (m_impl != null)
+					Module1.DecRefCount((RefCountedObject*)m_impl);
+				m_impl = null;
+			}
+		}
+
+		private void CkFinalize32()
+		{
+			CkDispose32();
+		}
 
 		// Internally called by the Dispose method to clean up unmanaged resources.
 		[HandleProcessCorruptedStateExceptions]
