@@ -83,7 +83,7 @@ internal partial class Module1 {
   }
   /// <summary>
   /// This reports a finished background task as a managed Task wrapper around the native pointer.
-  /// The wrapper holds the reference added by IncRefCount.
+  /// The wrapper holds the reference added by apk.
   /// </summary>
   internal static unsafe void OnMhtTaskCompleted(Chilkat._MhtCallback* c, ClsTask* pClsTask) {
     // A null task pointer means there is nothing to report. The count is left alone and no event

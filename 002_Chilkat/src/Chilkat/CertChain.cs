@@ -152,8 +152,7 @@ namespace Chilkat {
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] Boolean disposing)
 		{
-			// ReleaseManaged and ReleaseNative are not shown here, so only the branch choice is
-			// stated: explicit disposal takes the managed path and the finalizer path takes the
+			// Explicit disposal takes the managed path and the finalizer path takes the
 			// native one.
 			if (disposing) {
 				this.ReleaseManaged();

@@ -17,7 +17,7 @@ namespace Chilkat {
 	public partial class Pkcs11 : IDisposable {
 
 		/// <summary>
-		/// Lock object created in every constructor; nothing in this file takes it.
+		/// Lock object created in every constructor; the release of the native object takes it.
 		/// </summary>
 		private object m_lockImpl;
 		

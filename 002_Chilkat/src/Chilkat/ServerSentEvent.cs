@@ -11,7 +11,7 @@ namespace Chilkat
 		{
 
 		/// <summary>
-		/// Lock object is created in both constructors but never read by the members shown here.
+		/// Lock object is created in both constructors; the release of the native object takes it.
 		/// </summary>
 		private Object m_lockImpl;
 		private unsafe ClsServerSentEvent *m_impl;
