@@ -71,9 +71,9 @@ public class ContextFormTests
     }
 
     [Fact]
-    public void OneFieldThatIsNotCiphertextDiscardsTheForm()
+    public void OneFieldSentUnencryptedDiscardsTheForm()
     {
-        var form = new NameValueCollection { { "user", Encrypt("ana") }, { "pass", Convert.ToBase64String(new byte[] { 1, 2, 3 }) } };
+        var form = new NameValueCollection { { "user", Encrypt("ana") }, { "mail", "ana@example.com" } };
         Assert.Null(ContextForm.ProcessEncryptedForm(form));
     }
 
