@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using Chilkat;
 using Xunit;
 
@@ -74,6 +75,12 @@ public unsafe class EngineTests
             Module1.DecRefCount((RefCountedObject*)impl);
     }
 
+    [StructLayout(LayoutKind.Sequential)]
+    struct MallInfo2 { public UIntPtr Arena, Ordblks, Smblks, Hblks, Hblkhd, Usmblks, Fsmblks, Uordblks, Fordblks, Keepcost; }
+
+    [DllImport("libc")]
+    static extern MallInfo2 mallinfo2();
+
     [Fact]
     public void ByteBufferFileSysAndSysUtilAreCreatedAndDisposed()
     {
@@ -83,7 +90,13 @@ public unsafe class EngineTests
         buffer.Dispose();
         Assert.NotNull(buffer.GetBytes());
 
+        // Each FileSys takes a 360-byte native block: ten thousand of them disposed
+        // hold none of it, past what other tests running beside this one may hold.
         new FileSys().Dispose();
+        long inUse = (long)mallinfo2().Uordblks;
+        for (int i = 0; i < 10000; i++)
+            new FileSys().Dispose();
+        Assert.InRange((long)mallinfo2().Uordblks - inUse, long.MinValue, 1800000);
         new SysUtil().Dispose();
     }
 }

@@ -45,8 +45,10 @@ public class BlackList : IDisposable
 		this.m_bl = bl;
 	}
 
-	public virtual void Dispose()
+	public virtual unsafe void Dispose()
 	{
+		Module1.delete((void*)this.m_bl);
+		this.m_bl = null;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]

@@ -44,11 +44,12 @@ namespace Chilkat
 			}
 		}
 		/// <summary>
-		/// Dispose does nothing here and does not free the native block allocated by the
-		/// constructor.
+		/// Dispose frees the native block allocated by the constructor.
 		/// </summary>
-		public virtual void Dispose()
+		public virtual unsafe void Dispose()
 		{
+			Module1.delete((void*)this.m_fs);
+			this.m_fs = null;
 		}
 		/// <summary>
 		/// Release only suppresses finalization; it does not free or null the native pointer.
