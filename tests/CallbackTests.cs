@@ -40,10 +40,10 @@ public unsafe class CallbackTests
         ssh.OnBinaryData += (s, e) => seen.Add(e.Data);
 
         bool abort = false;
-        Module1.aer(c, 42, &abort);
-        Module1.aes(c, Engine.Utf8("año"), Engine.Utf8("señal ✓"));
-        Module1.aet(c, Engine.Utf8("çà et là"));
-        Module1.aeu(c, Engine.Bytes(new byte[] { 0, 7, 255 }), 3);
+        Module1.OnSshPercentDone(c, 42, &abort);
+        Module1.OnSshProgressInfo(c, Engine.Utf8("año"), Engine.Utf8("señal ✓"));
+        Module1.OnSshTextData(c, Engine.Utf8("çà et là"));
+        Module1.OnSshBinaryData(c, Engine.Bytes(new byte[] { 0, 7, 255 }), 3);
 
         Assert.True(abort);
         Assert.Equal(new object[] { ssh, 42, "año=señal ✓", "çà et là", new byte[] { 0, 7, 255 } }, seen);
@@ -59,7 +59,7 @@ public unsafe class CallbackTests
         Chilkat.Task completed = null;
         stream.OnTaskCompleted += (s, e) => completed = e.Task;
 
-        Module1.afp(c, (ClsTask*)task);
+        Module1.OnStreamTaskCompleted(c, (ClsTask*)task);
 
         Assert.True(completed.getImpl() == task);
         Assert.Equal(2, *task);
@@ -97,7 +97,7 @@ public unsafe class CallbackTests
         http.OnSendRate += (s, e) => rates.Add("http send " + e.ByteCount + " " + e.BytesPerSec);
 
         Module1.ck_FireUploadRate((_Ftp2Callback*)Engine.Block(ftp), 6000000000L, 4000000000u);
-        Module1.acy((_SFtpCallback*)Engine.Block(sftp), 10, 20);
+        Module1.OnSFtpDownloadRate((_SFtpCallback*)Engine.Block(sftp), 10, 20);
         Module1.ck_FireSendRate((_HttpCallback*)Engine.Block(http), 30, 40);
 
         Assert.Equal(new[] { "ftp up 6000000000 4000000000", "sftp down 10 20", "http send 30 40" }, rates);
@@ -129,7 +129,7 @@ public unsafe class CallbackTests
         EmailEventArgs mail = null;
         mailman.OnEmailReceived += (s, e) => mail = e;
 
-        Module1.zu((_MailManCallback*)Engine.Block(mailman), Engine.Utf8("Reunión"), Engine.Utf8("ana@example.com"),
+        Module1.OnMailManEmailReceived((_MailManCallback*)Engine.Block(mailman), Engine.Utf8("Reunión"), Engine.Utf8("ana@example.com"),
             Engine.Utf8("Ana"), Engine.Utf8("bounce@example.com"), Engine.Utf8("Mon, 14 Dec 2026"), Engine.Utf8("uid-9"), 2048);
 
         Assert.Equal(new object[] { "Reunión", "ana@example.com", "Ana", "bounce@example.com", "Mon, 14 Dec 2026", "uid-9", 2048 },
@@ -147,8 +147,8 @@ public unsafe class CallbackTests
         zip.OnDirToBeAdded += (s, e) => entries.Add(e.DirName);
 
         bool skipFile = true, skipDir = false, excludeFile = false, excludeDir = true;
-        Module1.agm((_TarCallback*)Engine.Block(tar), Engine.Utf8("a.txt"), 12, false, &skipFile);
-        Module1.agm((_TarCallback*)Engine.Block(tar), Engine.Utf8("docs"), 0, true, &skipDir);
+        Module1.OnTarNextTarFile((_TarCallback*)Engine.Block(tar), Engine.Utf8("a.txt"), 12, false, &skipFile);
+        Module1.OnTarNextTarFile((_TarCallback*)Engine.Block(tar), Engine.Utf8("docs"), 0, true, &skipDir);
         Module1.ZipToBeAdded((_ZipCallback*)Engine.Block(zip), Engine.Utf8("b.bin"), 99, &excludeFile);
         Module1.ZipDirToBeAdded((_ZipCallback*)Engine.Block(zip), Engine.Utf8("src"), &excludeDir);
 
@@ -169,21 +169,21 @@ public unsafe class CallbackTests
         var target = new MemoryStream();
         byte* c = Engine.Block(target, 40);
         var s = (_ckDnStream*)c;
-        Assert.True(Module1.afu(s, Engine.Bytes(new byte[] { 1, 2, 3 }), 3, 0, null, null));
+        Assert.True(Module1.ManagedStreamWrite(s, Engine.Bytes(new byte[] { 1, 2, 3 }), 3, 0, null, null));
         Assert.Equal(new byte[] { 1, 2, 3 }, target.ToArray());
-        Assert.Equal(3, Module1.afx(s));
-        Assert.False(Module1.afz(s));
-        Module1.agb((cr*)(c + 40));
+        Assert.Equal(3, Module1.ManagedStreamLength(s));
+        Assert.False(Module1.ManagedStreamEndOfStream(s));
+        Module1.FreeStreamHandle((StreamHandleSlot*)(c + 40));
         Assert.Equal(0, *(int*)(c + 40));
 
         var ended = (_ckDnStream*)Engine.Block(new EndedStream(), 40);
-        Assert.True(Module1.afu(ended, Engine.Bytes(new byte[] { 1 }), 1, 0, null, null));
-        Assert.True(Module1.afz(ended));
-        Assert.Equal(-1, Module1.afx(ended));
+        Assert.True(Module1.ManagedStreamWrite(ended, Engine.Bytes(new byte[] { 1 }), 1, 0, null, null));
+        Assert.True(Module1.ManagedStreamEndOfStream(ended));
+        Assert.Equal(-1, Module1.ManagedStreamLength(ended));
 
         var closed = new MemoryStream();
         closed.Dispose();
-        Assert.False(Module1.afu((_ckDnStream*)Engine.Block(closed, 40), Engine.Bytes(new byte[] { 1 }), 1, 0, null, null));
+        Assert.False(Module1.ManagedStreamWrite((_ckDnStream*)Engine.Block(closed, 40), Engine.Bytes(new byte[] { 1 }), 1, 0, null, null));
     }
 
     public class Counter

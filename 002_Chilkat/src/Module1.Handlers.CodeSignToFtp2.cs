@@ -9,7 +9,7 @@ internal unsafe partial class Module1 {
 	/// Forwards a code-signing percent-done report to the CodeSign wrapper and writes the handler's
 	/// Abort back through the flag.
 	/// </summary>
-	unsafe internal static void uw(Chilkat._CodeSignCallback* c, int pctDone, bool* abort) {
+	unsafe internal static void OnCodeSignPercentDone(Chilkat._CodeSignCallback* c, int pctDone, bool* abort) {
 		// Reset first so the native side reads "continue" when the wrapper is gone or no handler
 		// sets Abort.
 		if (abort != null) { *abort = false; }
@@ -48,7 +48,7 @@ internal unsafe partial class Module1 {
 	/// Forwards a name/value progress report to the CodeSign wrapper. There is no abort flag, so
 	/// handlers cannot cancel from here.
 	/// </summary>
-	unsafe internal static void ux(Chilkat._CodeSignCallback* c, sbyte* name, sbyte* value) {
+	unsafe internal static void OnCodeSignProgressInfo(Chilkat._CodeSignCallback* c, sbyte* name, sbyte* value) {
 		// The arguments are built from the native strings before the target check, so they are
 		// created even when no wrapper receives them.
 		Chilkat.ProgressInfoEventArgs e = new Chilkat.ProgressInfoEventArgs(name, value);
@@ -72,7 +72,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Forwards a block of native text to the CodeSign wrapper.
 	/// </summary>
-	unsafe internal static void uy(Chilkat._CodeSignCallback* c, sbyte* data) {
+	unsafe internal static void OnCodeSignTextData(Chilkat._CodeSignCallback* c, sbyte* data) {
 		Chilkat.TextDataEventArgs e = new Chilkat.TextDataEventArgs(data);
 		IntPtr ptrCheck;
 		ptrCheck = new IntPtr(*((int*)c + 5));
@@ -94,7 +94,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Forwards a native byte buffer to the CodeSign wrapper.
 	/// </summary>
-	unsafe internal static void uz(Chilkat._CodeSignCallback* c, byte* data, uint length) {
+	unsafe internal static void OnCodeSignBinaryData(Chilkat._CodeSignCallback* c, byte* data, uint length) {
 		// length is the byte count for data and is handed on unchanged, so a length of zero still
 		// raises the event.
 		Chilkat.BinaryDataEventArgs e = new Chilkat.BinaryDataEventArgs(data, length);
@@ -118,7 +118,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Hands a finished background task to the CodeSign wrapper as a Task object.
 	/// </summary>
-	unsafe internal static void va(Chilkat._CodeSignCallback* c, ClsTask* pClsTask) {
+	unsafe internal static void OnCodeSignTaskCompleted(Chilkat._CodeSignCallback* c, ClsTask* pClsTask) {
 		// A null task pointer ends the call with no event and no call to apk.
 		if (pClsTask != null) {
 			// apk runs on the task before it is wrapped. It also runs when the handle's Target
@@ -147,7 +147,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Asks the Compression wrapper's handlers whether to abort.
 	/// </summary>
-	unsafe internal static void vf(Chilkat._CompressionCallback* c, bool* abort) {
+	unsafe internal static void OnCompressionAbortCheck(Chilkat._CompressionCallback* c, bool* abort) {
 		// Unlike the percent-done bridges, an abort check with no flag to write to does nothing at
 		// all: no event arguments are made and no handler runs.
 		if (abort != null) {
@@ -178,7 +178,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Same percent-done rules as the CodeSign bridge, for the Compression wrapper.
 	/// </summary>
-	unsafe internal static void vg(Chilkat._CompressionCallback* c, int pctDone, bool* abort) {
+	unsafe internal static void OnCompressionPercentDone(Chilkat._CompressionCallback* c, int pctDone, bool* abort) {
 		if (abort != null) { *abort = false; }
 		Chilkat.PercentDoneEventArgs e = new Chilkat.PercentDoneEventArgs(pctDone);
 		IntPtr ptrTarget;
@@ -203,7 +203,7 @@ internal unsafe partial class Module1 {
 	/// Name/value progress for the Compression wrapper; the arguments are built even if the target
 	/// is gone.
 	/// </summary>
-	unsafe internal static void vh(Chilkat._CompressionCallback* c, sbyte* name, sbyte* value) {
+	unsafe internal static void OnCompressionProgressInfo(Chilkat._CompressionCallback* c, sbyte* name, sbyte* value) {
 		Chilkat.ProgressInfoEventArgs e = new Chilkat.ProgressInfoEventArgs(name, value);
 		IntPtr ptrCheck;
 		ptrCheck = new IntPtr(*((int*)c + 5));
@@ -225,7 +225,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Text data for the Compression wrapper.
 	/// </summary>
-	unsafe internal static void vi(Chilkat._CompressionCallback* c, sbyte* data) {
+	unsafe internal static void OnCompressionTextData(Chilkat._CompressionCallback* c, sbyte* data) {
 		Chilkat.TextDataEventArgs e = new Chilkat.TextDataEventArgs(data);
 		IntPtr ptrCheck;
 		ptrCheck = new IntPtr(*((int*)c + 5));
@@ -247,7 +247,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Binary data for the Compression wrapper; length passes through unchanged.
 	/// </summary>
-	unsafe internal static void vj(Chilkat._CompressionCallback* c, byte* data, uint length) {
+	unsafe internal static void OnCompressionBinaryData(Chilkat._CompressionCallback* c, byte* data, uint length) {
 		Chilkat.BinaryDataEventArgs e = new Chilkat.BinaryDataEventArgs(data, length);
 		IntPtr ptrCheck;
 		ptrCheck = new IntPtr(*((int*)c + 5));
@@ -270,7 +270,7 @@ internal unsafe partial class Module1 {
 	/// Task completion for the Compression wrapper. apk runs before the target check, as in the
 	/// CodeSign bridge.
 	/// </summary>
-	unsafe internal static void vk(Chilkat._CompressionCallback* c, ClsTask* pClsTask) {
+	unsafe internal static void OnCompressionTaskCompleted(Chilkat._CompressionCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
 			apk((RefCountedObject*)pClsTask);
 			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
@@ -295,7 +295,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Abort check for the Crypt2 wrapper. A null flag skips the event entirely.
 	/// </summary>
-	unsafe internal static void vp(Chilkat._Crypt2Callback* c, bool* abort) {
+	unsafe internal static void OnCrypt2AbortCheck(Chilkat._Crypt2Callback* c, bool* abort) {
 		if (abort != null) {
 			*abort = false;
 			Chilkat.AbortCheckEventArgs e;
@@ -324,7 +324,7 @@ internal unsafe partial class Module1 {
 	/// Percent-done for the Crypt2 wrapper. The event fires even with a null flag, but Abort is
 	/// then dropped.
 	/// </summary>
-	unsafe internal static void vq(Chilkat._Crypt2Callback* c, int pctDone, bool* abort) {
+	unsafe internal static void OnCrypt2PercentDone(Chilkat._Crypt2Callback* c, int pctDone, bool* abort) {
 		if (abort != null) { *abort = false; }
 		Chilkat.PercentDoneEventArgs e = new Chilkat.PercentDoneEventArgs(pctDone);
 		IntPtr ptrTarget;
@@ -348,7 +348,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Name/value progress for the Crypt2 wrapper.
 	/// </summary>
-	unsafe internal static void vr(Chilkat._Crypt2Callback* c, sbyte* name, sbyte* value) {
+	unsafe internal static void OnCrypt2ProgressInfo(Chilkat._Crypt2Callback* c, sbyte* name, sbyte* value) {
 		Chilkat.ProgressInfoEventArgs e = new Chilkat.ProgressInfoEventArgs(name, value);
 		IntPtr ptrCheck;
 		ptrCheck = new IntPtr(*((int*)c + 5));
@@ -370,7 +370,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Text data for the Crypt2 wrapper.
 	/// </summary>
-	unsafe internal static void vs(Chilkat._Crypt2Callback* c, sbyte* data) {
+	unsafe internal static void OnCrypt2TextData(Chilkat._Crypt2Callback* c, sbyte* data) {
 		Chilkat.TextDataEventArgs e = new Chilkat.TextDataEventArgs(data);
 		IntPtr ptrCheck;
 		ptrCheck = new IntPtr(*((int*)c + 5));
@@ -392,7 +392,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Binary data for the Crypt2 wrapper.
 	/// </summary>
-	unsafe internal static void vt(Chilkat._Crypt2Callback* c, byte* data, uint length) {
+	unsafe internal static void OnCrypt2BinaryData(Chilkat._Crypt2Callback* c, byte* data, uint length) {
 		Chilkat.BinaryDataEventArgs e = new Chilkat.BinaryDataEventArgs(data, length);
 		IntPtr ptrCheck;
 		ptrCheck = new IntPtr(*((int*)c + 5));
@@ -414,7 +414,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Task completion for the Crypt2 wrapper. A null task pointer does nothing.
 	/// </summary>
-	unsafe internal static void vu(Chilkat._Crypt2Callback* c, ClsTask* pClsTask) {
+	unsafe internal static void OnCrypt2TaskCompleted(Chilkat._Crypt2Callback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
 			apk((RefCountedObject*)pClsTask);
 			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
@@ -439,7 +439,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Abort check for the Dkim wrapper. A null flag skips the event entirely.
 	/// </summary>
-	unsafe internal static void vz(Chilkat._DkimCallback* c, bool* abort) {
+	unsafe internal static void OnDkimAbortCheck(Chilkat._DkimCallback* c, bool* abort) {
 		if (abort != null) {
 			*abort = false;
 			Chilkat.AbortCheckEventArgs e;
@@ -466,7 +466,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Percent-done for the Dkim wrapper. The flag is cleared before the target check.
 	/// </summary>
-	unsafe internal static void wa(Chilkat._DkimCallback* c, int pctDone, bool* abort) {
+	unsafe internal static void OnDkimPercentDone(Chilkat._DkimCallback* c, int pctDone, bool* abort) {
 		if (abort != null) { *abort = false; }
 		Chilkat.PercentDoneEventArgs e = new Chilkat.PercentDoneEventArgs(pctDone);
 		IntPtr ptrTarget;
@@ -490,7 +490,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Name/value progress for the Dkim wrapper.
 	/// </summary>
-	unsafe internal static void wb(Chilkat._DkimCallback* c, sbyte* name, sbyte* value) {
+	unsafe internal static void OnDkimProgressInfo(Chilkat._DkimCallback* c, sbyte* name, sbyte* value) {
 		Chilkat.ProgressInfoEventArgs e = new Chilkat.ProgressInfoEventArgs(name, value);
 		IntPtr ptrCheck;
 		ptrCheck = new IntPtr(*((int*)c + 5));
@@ -512,7 +512,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Text data for the Dkim wrapper.
 	/// </summary>
-	unsafe internal static void wc(Chilkat._DkimCallback* c, sbyte* data) {
+	unsafe internal static void OnDkimTextData(Chilkat._DkimCallback* c, sbyte* data) {
 		Chilkat.TextDataEventArgs e = new Chilkat.TextDataEventArgs(data);
 		IntPtr ptrCheck;
 		ptrCheck = new IntPtr(*((int*)c + 5));
@@ -534,7 +534,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Binary data for the Dkim wrapper.
 	/// </summary>
-	unsafe internal static void wd(Chilkat._DkimCallback* c, byte* data, uint length) {
+	unsafe internal static void OnDkimBinaryData(Chilkat._DkimCallback* c, byte* data, uint length) {
 		Chilkat.BinaryDataEventArgs e = new Chilkat.BinaryDataEventArgs(data, length);
 		IntPtr ptrCheck;
 		ptrCheck = new IntPtr(*((int*)c + 5));
@@ -556,7 +556,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Task completion for the Dkim wrapper. apk runs even when no event is raised.
 	/// </summary>
-	unsafe internal static void we(Chilkat._DkimCallback* c, ClsTask* pClsTask) {
+	unsafe internal static void OnDkimTaskCompleted(Chilkat._DkimCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
 			apk((RefCountedObject*)pClsTask);
 			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
@@ -581,7 +581,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Abort check for the Dns wrapper. A null flag skips the event entirely.
 	/// </summary>
-	unsafe internal static void wj(Chilkat._DnsCallback* c, bool* abort) {
+	unsafe internal static void OnDnsAbortCheck(Chilkat._DnsCallback* c, bool* abort) {
 		if (abort != null) {
 			*abort = false;
 			Chilkat.AbortCheckEventArgs e;
@@ -608,7 +608,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Percent-done for the Dns wrapper. The flag is cleared before the target check.
 	/// </summary>
-	unsafe internal static void wk(Chilkat._DnsCallback* c, int pctDone, bool* abort) {
+	unsafe internal static void OnDnsPercentDone(Chilkat._DnsCallback* c, int pctDone, bool* abort) {
 		if (abort != null) { *abort = false; }
 		Chilkat.PercentDoneEventArgs e = new Chilkat.PercentDoneEventArgs(pctDone);
 		IntPtr ptrTarget;
@@ -632,7 +632,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Name/value progress for the Dns wrapper.
 	/// </summary>
-	unsafe internal static void wl(Chilkat._DnsCallback* c, sbyte* name, sbyte* value) {
+	unsafe internal static void OnDnsProgressInfo(Chilkat._DnsCallback* c, sbyte* name, sbyte* value) {
 		Chilkat.ProgressInfoEventArgs e = new Chilkat.ProgressInfoEventArgs(name, value);
 		IntPtr ptrCheck;
 		ptrCheck = new IntPtr(*((int*)c + 5));
@@ -654,7 +654,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Text data for the Dns wrapper.
 	/// </summary>
-	unsafe internal static void wm(Chilkat._DnsCallback* c, sbyte* data) {
+	unsafe internal static void OnDnsTextData(Chilkat._DnsCallback* c, sbyte* data) {
 		Chilkat.TextDataEventArgs e = new Chilkat.TextDataEventArgs(data);
 		IntPtr ptrCheck;
 		ptrCheck = new IntPtr(*((int*)c + 5));
@@ -676,7 +676,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Binary data for the Dns wrapper.
 	/// </summary>
-	unsafe internal static void wn(Chilkat._DnsCallback* c, byte* data, uint length) {
+	unsafe internal static void OnDnsBinaryData(Chilkat._DnsCallback* c, byte* data, uint length) {
 		Chilkat.BinaryDataEventArgs e = new Chilkat.BinaryDataEventArgs(data, length);
 		IntPtr ptrCheck;
 		ptrCheck = new IntPtr(*((int*)c + 5));
@@ -698,7 +698,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Task completion for the Dns wrapper. A null task pointer does nothing.
 	/// </summary>
-	unsafe internal static void wo(Chilkat._DnsCallback* c, ClsTask* pClsTask) {
+	unsafe internal static void OnDnsTaskCompleted(Chilkat._DnsCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
 			apk((RefCountedObject*)pClsTask);
 			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
@@ -724,7 +724,7 @@ internal unsafe partial class Module1 {
 	/// Abort check for the Ftp2 wrapper. A null flag skips the event entirely, and only a handler's
 	/// Abort sets it to true.
 	/// </summary>
-	unsafe internal static void wu(Chilkat._Ftp2Callback* c, bool* abort) {
+	unsafe internal static void OnFtp2AbortCheck(Chilkat._Ftp2Callback* c, bool* abort) {
 		if (abort != null) {
 			*abort = false;
 			Chilkat.AbortCheckEventArgs e;
@@ -752,7 +752,7 @@ internal unsafe partial class Module1 {
 	/// Name/value progress for the Ftp2 wrapper. Handlers cannot cancel from here, since no flag is
 	/// passed.
 	/// </summary>
-	unsafe internal static void wv(Chilkat._Ftp2Callback* c, sbyte* name, sbyte* value) {
+	unsafe internal static void OnFtp2ProgressInfo(Chilkat._Ftp2Callback* c, sbyte* name, sbyte* value) {
 		Chilkat.ProgressInfoEventArgs e = new Chilkat.ProgressInfoEventArgs(name, value);
 		IntPtr ptrCheck;
 		ptrCheck = new IntPtr(*((int*)c + 5));

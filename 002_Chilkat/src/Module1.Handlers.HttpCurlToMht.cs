@@ -9,7 +9,7 @@ partial class Module1
     /// Abort-check handler for HttpCurl. The engine reads *abort after this returns, so it ends up
     /// false unless a listener set Abort.
     /// </summary>
-    unsafe internal static void ym(_HttpCurlCallback* c, bool* abort)
+    unsafe internal static void OnHttpCurlAbortCheck(_HttpCurlCallback* c, bool* abort)
     {
         // With no place to write the answer, no listener is asked and no event fires.
         if (abort == null)
@@ -37,7 +37,7 @@ partial class Module1
     /// Unlike the abort check, a null abort pointer still fires PercentDone. The listener's Abort
     /// request is then dropped.
     /// </summary>
-    unsafe internal static void yn(_HttpCurlCallback* c, Int32 pctDone, bool* abort)
+    unsafe internal static void OnHttpCurlPercentDone(_HttpCurlCallback* c, Int32 pctDone, bool* abort)
     {
         // This is reset before listeners run, so a stale true from the engine never cancels the
         // transfer.
@@ -58,7 +58,7 @@ partial class Module1
 
     }
 
-    unsafe internal static void yo(_HttpCurlCallback* c, sbyte* name, sbyte* value)
+    unsafe internal static void OnHttpCurlProgressInfo(_HttpCurlCallback* c, sbyte* name, sbyte* value)
     {
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -71,7 +71,7 @@ partial class Module1
 
     }
 
-    unsafe internal static void yp(_HttpCurlCallback* c, sbyte* data)
+    unsafe internal static void OnHttpCurlTextData(_HttpCurlCallback* c, sbyte* data)
     {
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -88,7 +88,7 @@ partial class Module1
     /// data and length go to the event args as given. A zero length yields an empty block, not a
     /// skipped event.
     /// </summary>
-    unsafe internal static void yq(_HttpCurlCallback* c, byte* data, UInt32 length)
+    unsafe internal static void OnHttpCurlBinaryData(_HttpCurlCallback* c, byte* data, UInt32 length)
     {
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -105,7 +105,7 @@ partial class Module1
     /// Task-finished handler. A null task returns before apk, so nothing goes back to the engine
     /// and no event fires.
     /// </summary>
-    unsafe internal static void yr(_HttpCurlCallback* c, ClsTask* pClsTask)
+    unsafe internal static void OnHttpCurlTaskCompleted(_HttpCurlCallback* c, ClsTask* pClsTask)
     {
         if (pClsTask == null)
             return;
@@ -126,10 +126,10 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same abort-check rules as ym, for Imap: null abort means no event, and the
+    /// Follows the same abort-check rules as OnHttpCurlAbortCheck, for Imap: null abort means no event, and the
     /// result defaults to false.
     /// </summary>
-    unsafe internal static void yw(_ImapCallback* c, bool* abort)
+    unsafe internal static void OnImapAbortCheck(_ImapCallback* c, bool* abort)
     {
         if (abort == null)
             return;
@@ -148,10 +148,10 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same rule as yn: PercentDone fires even when abort is null, and Abort is then
+    /// Follows the same rule as OnHttpCurlPercentDone: PercentDone fires even when abort is null, and Abort is then
     /// ignored.
     /// </summary>
-    unsafe internal static void yx(_ImapCallback* c, Int32 pctDone, bool* abort)
+    unsafe internal static void OnImapPercentDone(_ImapCallback* c, Int32 pctDone, bool* abort)
     {
         if (abort != null)
             *abort = false;
@@ -168,7 +168,7 @@ partial class Module1
 
     }
 
-    unsafe internal static void yy(_ImapCallback* c, sbyte* name, sbyte* value)
+    unsafe internal static void OnImapProgressInfo(_ImapCallback* c, sbyte* name, sbyte* value)
     {
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -181,7 +181,7 @@ partial class Module1
 
     }
 
-    unsafe internal static void yz(_ImapCallback* c, sbyte* data)
+    unsafe internal static void OnImapTextData(_ImapCallback* c, sbyte* data)
     {
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -194,7 +194,7 @@ partial class Module1
 
     }
 
-    unsafe internal static void za(_ImapCallback* c, byte* data, UInt32 length)
+    unsafe internal static void OnImapBinaryData(_ImapCallback* c, byte* data, UInt32 length)
     {
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -208,9 +208,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same null check and apk ordering as yr.
+    /// Follows the same null check and apk ordering as OnHttpCurlTaskCompleted.
     /// </summary>
-    unsafe internal static void zb(_ImapCallback* c, ClsTask* pClsTask)
+    unsafe internal static void OnImapTaskCompleted(_ImapCallback* c, ClsTask* pClsTask)
     {
         if (pClsTask == null)
             return;
@@ -228,9 +228,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same abort-check rules as ym, for Js.
+    /// Follows the same abort-check rules as OnHttpCurlAbortCheck, for Js.
     /// </summary>
-    unsafe internal static void zg(_JsCallback* c, bool* abort)
+    unsafe internal static void OnJsAbortCheck(_JsCallback* c, bool* abort)
     {
         if (abort == null)
             return;
@@ -249,9 +249,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same rule as yn: PercentDone fires even when abort is null.
+    /// Follows the same rule as OnHttpCurlPercentDone: PercentDone fires even when abort is null.
     /// </summary>
-    unsafe internal static void zh(_JsCallback* c, Int32 pctDone, bool* abort)
+    unsafe internal static void OnJsPercentDone(_JsCallback* c, Int32 pctDone, bool* abort)
     {
         if (abort != null)
             *abort = false;
@@ -268,7 +268,7 @@ partial class Module1
 
     }
 
-    unsafe internal static void zi(_JsCallback* c, sbyte* name, sbyte* value)
+    unsafe internal static void OnJsProgressInfo(_JsCallback* c, sbyte* name, sbyte* value)
     {
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -281,7 +281,7 @@ partial class Module1
 
     }
 
-    unsafe internal static void zj(_JsCallback* c, sbyte* data)
+    unsafe internal static void OnJsTextData(_JsCallback* c, sbyte* data)
     {
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -294,7 +294,7 @@ partial class Module1
 
     }
 
-    unsafe internal static void zk(_JsCallback* c, byte* data, UInt32 length)
+    unsafe internal static void OnJsBinaryData(_JsCallback* c, byte* data, UInt32 length)
     {
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -308,9 +308,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same null check and apk ordering as yr, for Js.
+    /// Follows the same null check and apk ordering as OnHttpCurlTaskCompleted, for Js.
     /// </summary>
-    unsafe internal static void zl(_JsCallback* c, ClsTask* pClsTask)
+    unsafe internal static void OnJsTaskCompleted(_JsCallback* c, ClsTask* pClsTask)
     {
         if (pClsTask == null)
             return;
@@ -330,7 +330,7 @@ partial class Module1
     /// <summary>
     /// The MailMan handlers come in a different order from the others but keep the same rules.
     /// </summary>
-    unsafe internal static void zq(_MailManCallback* c, sbyte* name, sbyte* value)
+    unsafe internal static void OnMailManProgressInfo(_MailManCallback* c, sbyte* name, sbyte* value)
     {
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -344,9 +344,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same rule as yn: PercentDone fires even when abort is null.
+    /// Follows the same rule as OnHttpCurlPercentDone: PercentDone fires even when abort is null.
     /// </summary>
-    unsafe internal static void zr(_MailManCallback* c, Int32 pctDone, bool* abort)
+    unsafe internal static void OnMailManPercentDone(_MailManCallback* c, Int32 pctDone, bool* abort)
     {
         if (abort != null)
             *abort = false;
@@ -364,9 +364,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same abort-check rules as ym, for MailMan.
+    /// Follows the same abort-check rules as OnHttpCurlAbortCheck, for MailMan.
     /// </summary>
-    unsafe internal static void zs(_MailManCallback* c, bool* abort)
+    unsafe internal static void OnMailManAbortCheck(_MailManCallback* c, bool* abort)
     {
         if (abort == null)
             return;
@@ -385,9 +385,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same null check and apk ordering as yr, for MailMan.
+    /// Follows the same null check and apk ordering as OnHttpCurlTaskCompleted, for MailMan.
     /// </summary>
-    unsafe internal static void zt(_MailManCallback* c, ClsTask* pClsTask)
+    unsafe internal static void OnMailManTaskCompleted(_MailManCallback* c, ClsTask* pClsTask)
     {
         if (pClsTask == null)
             return;
@@ -409,7 +409,7 @@ partial class Module1
     /// handed to EmailEventArgs as given, and sizeInBytes is signed 32-bit. No abort pointer exists
     /// here, so listeners cannot stop the operation from this event.
     /// </summary>
-    unsafe internal static void zu(_MailManCallback* c, sbyte* subject, sbyte* fromAddr, sbyte* fromName, sbyte* returnPath, sbyte* date, sbyte* uidl, Int32 sizeInBytes)
+    unsafe internal static void OnMailManEmailReceived(_MailManCallback* c, sbyte* subject, sbyte* fromAddr, sbyte* fromName, sbyte* returnPath, sbyte* date, sbyte* uidl, Int32 sizeInBytes)
     {
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -423,9 +423,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same abort-check rules as ym, for Mcp.
+    /// Follows the same abort-check rules as OnHttpCurlAbortCheck, for Mcp.
     /// </summary>
-    unsafe internal static void zz(_McpCallback* c, bool* abort)
+    unsafe internal static void OnMcpAbortCheck(_McpCallback* c, bool* abort)
     {
         if (abort == null)
             return;
@@ -444,9 +444,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same rule as yn: PercentDone fires even when abort is null.
+    /// Follows the same rule as OnHttpCurlPercentDone: PercentDone fires even when abort is null.
     /// </summary>
-    unsafe internal static void aaa(_McpCallback* c, Int32 pctDone, bool* abort)
+    unsafe internal static void OnMcpPercentDone(_McpCallback* c, Int32 pctDone, bool* abort)
     {
         if (abort != null)
             *abort = false;
@@ -463,7 +463,7 @@ partial class Module1
 
     }
 
-    unsafe internal static void aab(_McpCallback* c, sbyte* name, sbyte* value)
+    unsafe internal static void OnMcpProgressInfo(_McpCallback* c, sbyte* name, sbyte* value)
     {
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -476,7 +476,7 @@ partial class Module1
 
     }
 
-    unsafe internal static void aac(_McpCallback* c, sbyte* data)
+    unsafe internal static void OnMcpTextData(_McpCallback* c, sbyte* data)
     {
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -489,7 +489,7 @@ partial class Module1
 
     }
 
-    unsafe internal static void aae(_McpCallback* c, byte* data, UInt32 length)
+    unsafe internal static void OnMcpBinaryData(_McpCallback* c, byte* data, UInt32 length)
     {
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -503,9 +503,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same null check and apk ordering as yr, for Mcp.
+    /// Follows the same null check and apk ordering as OnHttpCurlTaskCompleted, for Mcp.
     /// </summary>
-    unsafe internal static void aaf(_McpCallback* c, ClsTask* pClsTask)
+    unsafe internal static void OnMcpTaskCompleted(_McpCallback* c, ClsTask* pClsTask)
     {
         if (pClsTask == null)
             return;
@@ -523,9 +523,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same abort-check rules as ym, for Mht.
+    /// Follows the same abort-check rules as OnHttpCurlAbortCheck, for Mht.
     /// </summary>
-    unsafe internal static void aak(_MhtCallback* c, bool* abort)
+    unsafe internal static void OnMhtAbortCheck(_MhtCallback* c, bool* abort)
     {
         if (abort == null)
             return;
@@ -544,10 +544,10 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same rule as yn: PercentDone fires even when abort is null, and Abort is then
+    /// Follows the same rule as OnHttpCurlPercentDone: PercentDone fires even when abort is null, and Abort is then
     /// ignored.
     /// </summary>
-    unsafe internal static void aal(_MhtCallback* c, Int32 pctDone, bool* abort)
+    unsafe internal static void OnMhtPercentDone(_MhtCallback* c, Int32 pctDone, bool* abort)
     {
         if (abort != null)
             *abort = false;

@@ -10,7 +10,7 @@ internal partial class Module1
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void acn(_SCardCallback* c, byte* data, UInt32 length)
+unsafe internal static void OnSCardBinaryData(_SCardCallback* c, byte* data, UInt32 length)
 {
 	// The native callback struct holds the owning SCard's GCHandle as an Int32 at byte offset 20.
 	// Casting it back to GCHandle recovers the managed object. Offset 20 and the 32-bit width must
@@ -39,7 +39,7 @@ unsafe internal static void acn(_SCardCallback* c, byte* data, UInt32 length)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void aco(_SCardCallback* c, ClsTask *pClsTask)
+unsafe internal static void OnSCardTaskCompleted(_SCardCallback* c, ClsTask *pClsTask)
 {
 	// A null task pointer raises no event. apk has to run before the raw pointer is wrapped in
 	// Chilkat.Task, so the wrapper is built over a task whose lifetime has already been extended.
@@ -66,7 +66,7 @@ unsafe internal static void aco(_SCardCallback* c, ClsTask *pClsTask)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void act(_SFtpCallback* c, bool *abort)
+unsafe internal static void OnSFtpAbortCheck(_SFtpCallback* c, bool *abort)
 {
 	// With a null abort pointer there is nowhere to return the answer, so no event is raised.
 	// False is written before the handle target is checked, so if the SFtp object is gone the
@@ -99,7 +99,7 @@ unsafe internal static void act(_SFtpCallback* c, bool *abort)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void acu(_SFtpCallback* c, Int32 pctDone, bool *abort)
+unsafe internal static void OnSFtpPercentDone(_SFtpCallback* c, Int32 pctDone, bool *abort)
 {
 	// Unlike the abort check, a null abort pointer does not skip this event. The percent-done
 	// event still fires, and e.Abort is simply not passed back. False is written first, so the
@@ -129,7 +129,7 @@ unsafe internal static void acu(_SFtpCallback* c, Int32 pctDone, bool *abort)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void acv(_SFtpCallback* c, sbyte* name, sbyte* value)
+unsafe internal static void OnSFtpProgressInfo(_SFtpCallback* c, sbyte* name, sbyte* value)
 {
 	// Progress info for SFtp is dropped when the handle target is null. Otherwise the name and
 	// value pointers go straight into ProgressInfoEventArgs.
@@ -153,7 +153,7 @@ unsafe internal static void acv(_SFtpCallback* c, sbyte* name, sbyte* value)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void acw(_SFtpCallback* c, ClsTask *pClsTask)
+unsafe internal static void OnSFtpTaskCompleted(_SFtpCallback* c, ClsTask *pClsTask)
 {
 	// The rule for task completion matches SCard: a null task means no event, and apk runs before
 	// the Chilkat.Task wrapper is built.
@@ -180,7 +180,7 @@ unsafe internal static void acw(_SFtpCallback* c, ClsTask *pClsTask)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void acx(_SFtpCallback* c, System.Int64 byteCount, UInt32 bytesPerSec)
+unsafe internal static void OnSFtpUploadRate(_SFtpCallback* c, System.Int64 byteCount, UInt32 bytesPerSec)
 {
 	// byteCount is 64-bit, so totals above 4 GiB are carried intact. bytesPerSec is UInt32, so the
 	// largest rate that can be reported is 4,294,967,295 bytes per second.
@@ -204,7 +204,7 @@ unsafe internal static void acx(_SFtpCallback* c, System.Int64 byteCount, UInt32
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void acy(_SFtpCallback* c, System.Int64 byteCount, UInt32 bytesPerSec)
+unsafe internal static void OnSFtpDownloadRate(_SFtpCallback* c, System.Int64 byteCount, UInt32 bytesPerSec)
 {
 	// This has the same layout as the upload-rate callback but raises DownloadRate. Both are
 	// dropped when the SFtp object is gone.
@@ -228,7 +228,7 @@ unsafe internal static void acy(_SFtpCallback* c, System.Int64 byteCount, UInt32
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void ade(_ScpCallback* c, bool *abort)
+unsafe internal static void OnScpAbortCheck(_ScpCallback* c, bool *abort)
 {
 	// The SCP abort check follows the same order as SFtp. A null pointer skips the event, and
 	// false is written before the target check.
@@ -258,7 +258,7 @@ unsafe internal static void ade(_ScpCallback* c, bool *abort)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void adf(_ScpCallback* c, Int32 pctDone, bool *abort)
+unsafe internal static void OnScpPercentDone(_ScpCallback* c, Int32 pctDone, bool *abort)
 {
 	// For SCP percent-done, the event fires even without an abort pointer. The handler's Abort is
 	// returned only when the pointer is non-null.
@@ -287,7 +287,7 @@ unsafe internal static void adf(_ScpCallback* c, Int32 pctDone, bool *abort)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void adg(_ScpCallback* c, sbyte* name, sbyte* value)
+unsafe internal static void OnScpProgressInfo(_ScpCallback* c, sbyte* name, sbyte* value)
 {
 	// SCP progress info is dropped when the Scp object is gone.
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
@@ -310,7 +310,7 @@ unsafe internal static void adg(_ScpCallback* c, sbyte* name, sbyte* value)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void adh(_ScpCallback* c, sbyte* data)
+unsafe internal static void OnScpTextData(_ScpCallback* c, sbyte* data)
 {
 	// The text is handed to TextDataEventArgs as a native sbyte* string. Nothing is raised when
 	// the Scp object is gone.
@@ -334,7 +334,7 @@ unsafe internal static void adh(_ScpCallback* c, sbyte* data)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void adi(_ScpCallback* c, byte* data, UInt32 length)
+unsafe internal static void OnScpBinaryData(_ScpCallback* c, byte* data, UInt32 length)
 {
 	// The binary data pointer and its UInt32 length travel together into BinaryDataEventArgs. A
 	// zero length is passed through unchanged.
@@ -359,7 +359,7 @@ unsafe internal static void adi(_ScpCallback* c, byte* data, UInt32 length)
 /// <summary>
 /// This is the task-completed relay for Scp.
 /// </summary>
-unsafe internal static void adj(_ScpCallback* c, ClsTask *pClsTask)
+unsafe internal static void OnScpTaskCompleted(_ScpCallback* c, ClsTask *pClsTask)
 {
 	// A null task means no event. apk must stay ahead of the Chilkat.Task construction below.
 	if (pClsTask == null) return;
@@ -385,7 +385,7 @@ unsafe internal static void adj(_ScpCallback* c, ClsTask *pClsTask)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void ado(_SecretsCallback* c, bool *abort)
+unsafe internal static void OnSecretsAbortCheck(_SecretsCallback* c, bool *abort)
 {
 	// The Secrets abort check follows the same order: a null pointer skips the event, and false is
 	// written before the target check.
@@ -415,7 +415,7 @@ unsafe internal static void ado(_SecretsCallback* c, bool *abort)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void adp(_SecretsCallback* c, Int32 pctDone, bool *abort)
+unsafe internal static void OnSecretsPercentDone(_SecretsCallback* c, Int32 pctDone, bool *abort)
 {
 	// For Secrets percent-done, the event fires even with a null abort pointer. The result is
 	// returned only when the pointer exists.
@@ -444,7 +444,7 @@ unsafe internal static void adp(_SecretsCallback* c, Int32 pctDone, bool *abort)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void adq(_SecretsCallback* c, sbyte* name, sbyte* value)
+unsafe internal static void OnSecretsProgressInfo(_SecretsCallback* c, sbyte* name, sbyte* value)
 {
 	// Secrets progress info is dropped when the handle target is null.
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
@@ -467,7 +467,7 @@ unsafe internal static void adq(_SecretsCallback* c, sbyte* name, sbyte* value)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void adr(_SecretsCallback* c, sbyte* data)
+unsafe internal static void OnSecretsTextData(_SecretsCallback* c, sbyte* data)
 {
 	// Secrets text data arrives as a native string. Nothing is raised when the object is gone.
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
@@ -490,7 +490,7 @@ unsafe internal static void adr(_SecretsCallback* c, sbyte* data)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void ads(_SecretsCallback* c, byte* data, UInt32 length)
+unsafe internal static void OnSecretsBinaryData(_SecretsCallback* c, byte* data, UInt32 length)
 {
 	// The Secrets binary data pointer and its UInt32 length are passed on together. A zero length
 	// is not filtered out here.
@@ -515,7 +515,7 @@ unsafe internal static void ads(_SecretsCallback* c, byte* data, UInt32 length)
 /// <summary>
 /// This is the task-completed relay for Secrets.
 /// </summary>
-unsafe internal static void adt(_SecretsCallback* c, ClsTask *pClsTask)
+unsafe internal static void OnSecretsTaskCompleted(_SecretsCallback* c, ClsTask *pClsTask)
 {
 	// A null task means no event. apk runs before the pointer is wrapped.
 	if (pClsTask == null) return;
@@ -541,7 +541,7 @@ unsafe internal static void adt(_SecretsCallback* c, ClsTask *pClsTask)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void ady(_SocketCallback* c, bool *abort)
+unsafe internal static void OnSocketAbortCheck(_SocketCallback* c, bool *abort)
 {
 	// The Socket abort check follows the same order: a null pointer skips the event, and false is
 	// written before the target check.
@@ -571,7 +571,7 @@ unsafe internal static void ady(_SocketCallback* c, bool *abort)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void adz(_SocketCallback* c, Int32 pctDone, bool *abort)
+unsafe internal static void OnSocketPercentDone(_SocketCallback* c, Int32 pctDone, bool *abort)
 {
 	// For Socket percent-done, the event fires without an abort pointer, but the handler's answer
 	// is then discarded.
@@ -600,7 +600,7 @@ unsafe internal static void adz(_SocketCallback* c, Int32 pctDone, bool *abort)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void aea(_SocketCallback* c, sbyte* name, sbyte* value)
+unsafe internal static void OnSocketProgressInfo(_SocketCallback* c, sbyte* name, sbyte* value)
 {
 	// Socket progress info is dropped when the Socket object is gone.
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
@@ -623,7 +623,7 @@ unsafe internal static void aea(_SocketCallback* c, sbyte* name, sbyte* value)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void aeb(_SocketCallback* c, ClsTask *pClsTask)
+unsafe internal static void OnSocketTaskCompleted(_SocketCallback* c, ClsTask *pClsTask)
 {
 	// A null task raises no Socket event. apk precedes the Chilkat.Task construction.
 	if (pClsTask == null) return;
@@ -649,7 +649,7 @@ unsafe internal static void aeb(_SocketCallback* c, ClsTask *pClsTask)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void aeg(_SpiderCallback* c, bool *abort)
+unsafe internal static void OnSpiderAbortCheck(_SpiderCallback* c, bool *abort)
 {
 	// The Spider abort check follows the same order: a null pointer skips the event, and false is
 	// written before the target check.
@@ -679,7 +679,7 @@ unsafe internal static void aeg(_SpiderCallback* c, bool *abort)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void aeh(_SpiderCallback* c, Int32 pctDone, bool *abort)
+unsafe internal static void OnSpiderPercentDone(_SpiderCallback* c, Int32 pctDone, bool *abort)
 {
 	// For Spider percent-done, the event still fires when the abort pointer is null. Abort is
 	// returned only through a non-null pointer.
@@ -708,7 +708,7 @@ unsafe internal static void aeh(_SpiderCallback* c, Int32 pctDone, bool *abort)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void aei(_SpiderCallback* c, sbyte* name, sbyte* value)
+unsafe internal static void OnSpiderProgressInfo(_SpiderCallback* c, sbyte* name, sbyte* value)
 {
 	// Spider progress info is dropped when the handle target is null.
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
@@ -731,7 +731,7 @@ unsafe internal static void aei(_SpiderCallback* c, sbyte* name, sbyte* value)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void aej(_SpiderCallback* c, sbyte* data)
+unsafe internal static void OnSpiderTextData(_SpiderCallback* c, sbyte* data)
 {
 	// Spider text data is passed as a native string. Nothing is raised when the object is gone.
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
@@ -754,7 +754,7 @@ unsafe internal static void aej(_SpiderCallback* c, sbyte* data)
 
 // ---------------------------------------------------------------------------------------
 
-unsafe internal static void aek(_SpiderCallback* c, byte* data, UInt32 length)
+unsafe internal static void OnSpiderBinaryData(_SpiderCallback* c, byte* data, UInt32 length)
 {
 	// The Spider binary data pointer and its UInt32 length go to BinaryDataEventArgs together.
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
@@ -778,7 +778,7 @@ unsafe internal static void aek(_SpiderCallback* c, byte* data, UInt32 length)
 /// <summary>
 /// This is the task-completed relay for Spider.
 /// </summary>
-unsafe internal static void ael(_SpiderCallback* c, ClsTask *pClsTask)
+unsafe internal static void OnSpiderTaskCompleted(_SpiderCallback* c, ClsTask *pClsTask)
 {
 	// A null task means no event. apk must come before the Chilkat.Task wrapper.
 	if (pClsTask == null) return;
@@ -805,7 +805,7 @@ unsafe internal static void ael(_SpiderCallback* c, ClsTask *pClsTask)
 /// <summary>
 /// This is the abort check for Ssh, with the same order as the others.
 /// </summary>
-unsafe internal static void aeq(_SshCallback* c, bool *abort)
+unsafe internal static void OnSshAbortCheck(_SshCallback* c, bool *abort)
 {
 	// A null pointer skips the event. False is written before the target check, so a missing Ssh
 	// object still yields "continue".

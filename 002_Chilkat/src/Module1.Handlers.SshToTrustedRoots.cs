@@ -13,7 +13,7 @@ using System.Security.Permissions;
   /// The callback block stores its owner's handle as a 32-bit value at offset 20. Every handler
   /// below reads it there, and the target is cast to the type that matches the callback kind.
   /// </summary>
-  internal unsafe static void aer (Chilkat._SshCallback* c, int pctDone, bool* abort)
+  internal unsafe static void OnSshPercentDone (Chilkat._SshCallback* c, int pctDone, bool* abort)
 {
   // The default is "continue". If there is no target, or the handler leaves Abort unset, native
   // code still reads false.
@@ -40,7 +40,7 @@ using System.Security.Permissions;
   /// Native strings are handed to the event args as raw pointers. They are converted there, while
   /// native code still owns the memory for the length of this call.
   /// </summary>
-  internal unsafe static void aes (Chilkat._SshCallback* c, sbyte* name, sbyte* value)
+  internal unsafe static void OnSshProgressInfo (Chilkat._SshCallback* c, sbyte* name, sbyte* value)
 {
   Chilkat.ProgressInfoEventArgs evt_args = new Chilkat.ProgressInfoEventArgs(name,value);
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));
@@ -50,7 +50,7 @@ using System.Security.Permissions;
   }
 }
 
-  internal unsafe static void aet (Chilkat._SshCallback* c, sbyte* data)
+  internal unsafe static void OnSshTextData (Chilkat._SshCallback* c, sbyte* data)
 {
   Chilkat.TextDataEventArgs evt_args = new Chilkat.TextDataEventArgs(data);
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));
@@ -64,7 +64,7 @@ using System.Security.Permissions;
   /// length is the byte count at data. A value above int range is passed on unchanged to the event
   /// args.
   /// </summary>
-  internal unsafe static void aeu (Chilkat._SshCallback* c, byte* data, System.UInt32 length)
+  internal unsafe static void OnSshBinaryData (Chilkat._SshCallback* c, byte* data, System.UInt32 length)
 {
   Chilkat.BinaryDataEventArgs evt_args = new Chilkat.BinaryDataEventArgs(data,length);
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));
@@ -77,7 +77,7 @@ using System.Security.Permissions;
   /// <summary>
   /// A null task means nothing is raised and apk is not called.
   /// </summary>
-  internal unsafe static void aev (Chilkat._SshCallback* c, ClsTask* pClsTask)
+  internal unsafe static void OnSshTaskCompleted (Chilkat._SshCallback* c, ClsTask* pClsTask)
 {
   if (pClsTask != null)
   {
@@ -97,7 +97,7 @@ using System.Security.Permissions;
   /// Unlike the percent-done handlers, an abort check raises no event at all when the abort pointer
   /// is null.
   /// </summary>
-  internal unsafe static void afa (Chilkat._SshTunnelCallback* c, bool* abort)
+  internal unsafe static void OnSshTunnelAbortCheck (Chilkat._SshTunnelCallback* c, bool* abort)
 {
   if (abort != null)
   {
@@ -115,7 +115,7 @@ using System.Security.Permissions;
   }
 }
 
-  internal unsafe static void afb (Chilkat._SshTunnelCallback* c, int pctDone, bool* abort)
+  internal unsafe static void OnSshTunnelPercentDone (Chilkat._SshTunnelCallback* c, int pctDone, bool* abort)
 {
   if (abort != null)
   *abort = false;
@@ -132,7 +132,7 @@ using System.Security.Permissions;
   }
 }
 
-  internal unsafe static void afc (Chilkat._SshTunnelCallback* c, sbyte* name, sbyte* value)
+  internal unsafe static void OnSshTunnelProgressInfo (Chilkat._SshTunnelCallback* c, sbyte* name, sbyte* value)
 {
   Chilkat.ProgressInfoEventArgs evt_args = new Chilkat.ProgressInfoEventArgs(name,value);
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));
@@ -142,7 +142,7 @@ using System.Security.Permissions;
   }
 }
 
-  internal unsafe static void afd (Chilkat._SshTunnelCallback* c, sbyte* data)
+  internal unsafe static void OnSshTunnelTextData (Chilkat._SshTunnelCallback* c, sbyte* data)
 {
   Chilkat.TextDataEventArgs evt_args = new Chilkat.TextDataEventArgs(data);
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));
@@ -152,7 +152,7 @@ using System.Security.Permissions;
   }
 }
 
-  internal unsafe static void afe (Chilkat._SshTunnelCallback* c, byte* data, System.UInt32 length)
+  internal unsafe static void OnSshTunnelBinaryData (Chilkat._SshTunnelCallback* c, byte* data, System.UInt32 length)
 {
   Chilkat.BinaryDataEventArgs evt_args = new Chilkat.BinaryDataEventArgs(data,length);
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));
@@ -163,9 +163,9 @@ using System.Security.Permissions;
 }
 
   /// <summary>
-  /// Same flow as aev, for tunnel tasks.
+  /// Same flow as OnSshTaskCompleted, for tunnel tasks.
   /// </summary>
-  internal unsafe static void aff (Chilkat._SshTunnelCallback* c, ClsTask* pClsTask)
+  internal unsafe static void OnSshTunnelTaskCompleted (Chilkat._SshTunnelCallback* c, ClsTask* pClsTask)
 {
   if (pClsTask != null)
   {
@@ -182,7 +182,7 @@ using System.Security.Permissions;
   /// <summary>
   /// Abort check for a stream. It fires only when native code supplies a flag to write back.
   /// </summary>
-  internal unsafe static void afk (Chilkat._StreamCallback* c, bool* abort)
+  internal unsafe static void OnStreamAbortCheck (Chilkat._StreamCallback* c, bool* abort)
 {
   if (abort != null)
   {
@@ -198,7 +198,7 @@ using System.Security.Permissions;
   }
 }
 
-  internal unsafe static void afl (Chilkat._StreamCallback* c, int pctDone, bool* abort)
+  internal unsafe static void OnStreamPercentDone (Chilkat._StreamCallback* c, int pctDone, bool* abort)
 {
   if (abort != null)
   *abort = false;
@@ -215,7 +215,7 @@ using System.Security.Permissions;
   }
 }
 
-  internal unsafe static void afm (Chilkat._StreamCallback* c, sbyte* name, sbyte* value)
+  internal unsafe static void OnStreamProgressInfo (Chilkat._StreamCallback* c, sbyte* name, sbyte* value)
 {
   Chilkat.ProgressInfoEventArgs evt_args = new Chilkat.ProgressInfoEventArgs(name,value);
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));
@@ -225,7 +225,7 @@ using System.Security.Permissions;
   }
 }
 
-  internal unsafe static void afn (Chilkat._StreamCallback* c, sbyte* data)
+  internal unsafe static void OnStreamTextData (Chilkat._StreamCallback* c, sbyte* data)
 {
   Chilkat.TextDataEventArgs evt_args = new Chilkat.TextDataEventArgs(data);
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));
@@ -235,7 +235,7 @@ using System.Security.Permissions;
   }
 }
 
-  internal unsafe static void afo (Chilkat._StreamCallback* c, byte* data, System.UInt32 length)
+  internal unsafe static void OnStreamBinaryData (Chilkat._StreamCallback* c, byte* data, System.UInt32 length)
 {
   Chilkat.BinaryDataEventArgs evt_args = new Chilkat.BinaryDataEventArgs(data,length);
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));
@@ -246,9 +246,9 @@ using System.Security.Permissions;
 }
 
   /// <summary>
-  /// Same flow as aev, for stream tasks.
+  /// Same flow as OnSshTaskCompleted, for stream tasks.
   /// </summary>
-  internal unsafe static void afp (Chilkat._StreamCallback* c, ClsTask* pClsTask)
+  internal unsafe static void OnStreamTaskCompleted (Chilkat._StreamCallback* c, ClsTask* pClsTask)
 {
   if (pClsTask != null)
   {
@@ -264,11 +264,11 @@ using System.Security.Permissions;
 
   /// <summary>
   /// Writes a block from native code into the managed stream whose handle sits at offset 40. An
-  /// end-of-stream exception is not a failure: it sets the flag byte at offset 52, which afz
+  /// end-of-stream exception is not a failure: it sets the flag byte at offset 52, which ManagedStreamEndOfStream
   /// reports, and the call still returns true. Any other exception returns false.
   /// </summary>
   [return: MarshalAsAttribute(UnmanagedType.U1)]
-  internal unsafe static bool afu (Chilkat._ckDnStream *c, byte *buffer, System.UInt32 nbytes, System.UInt32 idleTimeoutMs_wf, _ckIoParams *ioParams, LogBase *log)
+  internal unsafe static bool ManagedStreamWrite (Chilkat._ckDnStream *c, byte *buffer, System.UInt32 nbytes, System.UInt32 idleTimeoutMs_wf, _ckIoParams *ioParams, LogBase *log)
   {
   if (buffer != null)
   {
@@ -278,7 +278,7 @@ using System.Security.Permissions;
 	// Only EndOfStreamException leaves ok true; IOException and every other exception make the
 	// write report failure.
 	try {
-	agc((cr*)((Byte*) c+40)).Write(managedByteArray,0,(int)nbytes);
+	StreamFromHandle((StreamHandleSlot*)((Byte*) c+40)).Write(managedByteArray,0,(int)nbytes);
 	}
 	catch (EndOfStreamException) {
 	*((Byte*) c+52) = 1;
@@ -301,17 +301,17 @@ using System.Security.Permissions;
   /// with no null check.
   /// </summary>
   [return: MarshalAsAttribute(UnmanagedType.U1)]
-  internal unsafe static bool afv (Chilkat._ckDnStream* c)
+  internal unsafe static bool ManagedStreamCanWrite (Chilkat._ckDnStream* c)
   {
     GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+40));
     return ((Stream) g.Target).CanWrite;
   }
 
   /// <summary>
-  /// Same precondition as afv: offset 40 must hold a live handle to a Stream.
+  /// Same precondition as ManagedStreamCanWrite: offset 40 must hold a live handle to a Stream.
   /// </summary>
   [return: MarshalAsAttribute(UnmanagedType.U1)]
-  internal unsafe static bool afw (Chilkat._ckDnStream* c)
+  internal unsafe static bool ManagedStreamCanRead (Chilkat._ckDnStream* c)
   {
     GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+40));
     return ((Stream) g.Target).CanRead;
@@ -321,11 +321,11 @@ using System.Security.Permissions;
   /// Returns the managed stream's length, or -1 when reading Length throws, for example on a stream
   /// that does not support seeking. Callers must treat -1 as an unknown size, not as empty.
   /// </summary>
-  internal unsafe static System.Int64 afx (Chilkat._ckDnStream *c)
+  internal unsafe static System.Int64 ManagedStreamLength (Chilkat._ckDnStream *c)
   {
     System.Int64 sizeInBytes = -1;
   try {
-  sizeInBytes = agc((cr*)((Byte*) c+40)).Length;
+  sizeInBytes = StreamFromHandle((StreamHandleSlot*)((Byte*) c+40)).Length;
   }
   catch (Exception) {
   sizeInBytes = -1;
@@ -334,10 +334,10 @@ using System.Security.Permissions;
  }
 
   /// <summary>
-  /// Reads the end-of-stream flag at offset 52, which afu sets on EndOfStreamException.
+  /// Reads the end-of-stream flag at offset 52, which ManagedStreamWrite sets on EndOfStreamException.
   /// </summary>
   [return: MarshalAsAttribute(UnmanagedType.U1)]
-  internal unsafe static bool afz (Chilkat._ckDnStream *c)
+  internal unsafe static bool ManagedStreamEndOfStream (Chilkat._ckDnStream *c)
   {
     return *((Byte*) c+52) != 0;
   }
@@ -357,7 +357,7 @@ using System.Security.Permissions;
   /// </summary>
   [DebuggerStepThrough]
   [SecurityCritical]
-	internal unsafe static void agb(cr* c)
+	internal unsafe static void FreeStreamHandle(StreamHandleSlot* c)
 	{
 		GCHandle handle = (GCHandle )new IntPtr(*(int*)c);
 		handle.Free();
@@ -366,21 +366,21 @@ using System.Security.Permissions;
 	}
 
   /// <summary>
-  /// Returns the Stream behind the handle in the slot. The slot must not have been cleared by agb.
+  /// Returns the Stream behind the handle in the slot. The slot must not have been cleared by FreeStreamHandle.
   /// </summary>
   [SecuritySafeCritical]
-	internal unsafe static Stream agc(cr* c)
+	internal unsafe static Stream StreamFromHandle(StreamHandleSlot* c)
 	{
 		GCHandle handle = (GCHandle )new IntPtr(*(int*)c);
 		return (Stream)handle.Target;
 	}
 
   /// <summary>
-  /// Same pattern as agb, for a slot that holds a byte array handle.
+  /// Same pattern as FreeStreamHandle, for a slot that holds a byte array handle.
   /// </summary>
   [DebuggerStepThrough]
   [SecurityCritical]
-	internal unsafe static void agd(cs* c)
+	internal unsafe static void FreeByteArrayHandle(ByteArrayHandleSlot* c)
 	{
 		GCHandle handle = (GCHandle )new IntPtr(*(int*)c);
 		handle.Free();
@@ -392,7 +392,7 @@ using System.Security.Permissions;
   /// The slot must still hold a live handle whose target is a byte array.
   /// </summary>
   [SecuritySafeCritical]
-	internal unsafe static byte[] age(cs* c)
+	internal unsafe static byte[] ByteArrayFromHandle(ByteArrayHandleSlot* c)
 	{
 		GCHandle handle = (GCHandle )new IntPtr(*(int*)c);
 		return (byte[])handle.Target;
@@ -401,7 +401,7 @@ using System.Security.Permissions;
   /// <summary>
   /// Abort check for an archive. It fires only when native code supplies a flag to write back.
   /// </summary>
-  internal unsafe static void agi (Chilkat._TarCallback* c, bool* abort)
+  internal unsafe static void OnTarAbortCheck (Chilkat._TarCallback* c, bool* abort)
 {
   if (abort != null)
   {
@@ -417,7 +417,7 @@ using System.Security.Permissions;
   }
 }
 
-  internal unsafe static void agj (Chilkat._TarCallback* c, int pctDone, bool* abort)
+  internal unsafe static void OnTarPercentDone (Chilkat._TarCallback* c, int pctDone, bool* abort)
 {
   if (abort != null)
   *abort = false;
@@ -434,7 +434,7 @@ using System.Security.Permissions;
   }
 }
 
-  internal unsafe static void agk (Chilkat._TarCallback* c, sbyte* name, sbyte* value)
+  internal unsafe static void OnTarProgressInfo (Chilkat._TarCallback* c, sbyte* name, sbyte* value)
 {
   Chilkat.ProgressInfoEventArgs evt_args = new Chilkat.ProgressInfoEventArgs(name,value);
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));
@@ -445,9 +445,9 @@ using System.Security.Permissions;
 }
 
   /// <summary>
-  /// Same flow as aev, for archive tasks.
+  /// Same flow as OnSshTaskCompleted, for archive tasks.
   /// </summary>
-  internal unsafe static void agl (Chilkat._TarCallback* c, ClsTask* pClsTask)
+  internal unsafe static void OnTarTaskCompleted (Chilkat._TarCallback* c, ClsTask* pClsTask)
 {
   if (pClsTask != null)
   {
@@ -465,7 +465,7 @@ using System.Security.Permissions;
   /// Raised before each archive entry. The handler can set Skip to have the entry passed over. As
   /// with the abort checks, no event fires when the skip pointer is null.
   /// </summary>
-  internal unsafe static void agm (Chilkat._TarCallback *c, sbyte *fileName, System.Int64 fileSize, [MarshalAsAttribute(UnmanagedType.U1)] bool isDirectory, bool* skip)
+  internal unsafe static void OnTarNextTarFile (Chilkat._TarCallback *c, sbyte *fileName, System.Int64 fileSize, [MarshalAsAttribute(UnmanagedType.U1)] bool isDirectory, bool* skip)
 {
   // The default is "extract". An entry is skipped only when a live handler sets Skip.
   if (skip != null)
@@ -486,7 +486,7 @@ using System.Security.Permissions;
   /// Abort check for the trusted roots store. It fires only when native code supplies a flag to
   /// write back.
   /// </summary>
-  internal unsafe static void agr (Chilkat._TrustedRootsCallback* c, bool* abort)
+  internal unsafe static void OnTrustedRootsAbortCheck (Chilkat._TrustedRootsCallback* c, bool* abort)
 {
   if (abort != null)
   {
@@ -502,7 +502,7 @@ using System.Security.Permissions;
   }
 }
 
-  internal unsafe static void ags (Chilkat._TrustedRootsCallback* c, int pctDone, bool* abort)
+  internal unsafe static void OnTrustedRootsPercentDone (Chilkat._TrustedRootsCallback* c, int pctDone, bool* abort)
 {
   if (abort != null)
   *abort = false;
@@ -519,7 +519,7 @@ using System.Security.Permissions;
   }
 }
 
-  internal unsafe static void agt (Chilkat._TrustedRootsCallback* c, sbyte* name, sbyte* value)
+  internal unsafe static void OnTrustedRootsProgressInfo (Chilkat._TrustedRootsCallback* c, sbyte* name, sbyte* value)
 {
   Chilkat.ProgressInfoEventArgs evt_args = new Chilkat.ProgressInfoEventArgs(name,value);
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));
@@ -529,7 +529,7 @@ using System.Security.Permissions;
   }
 }
 
-  internal unsafe static void agu (Chilkat._TrustedRootsCallback* c, sbyte* data)
+  internal unsafe static void OnTrustedRootsTextData (Chilkat._TrustedRootsCallback* c, sbyte* data)
 {
   Chilkat.TextDataEventArgs evt_args = new Chilkat.TextDataEventArgs(data);
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));
@@ -539,7 +539,7 @@ using System.Security.Permissions;
   }
 }
 
-  internal unsafe static void agv (Chilkat._TrustedRootsCallback* c, byte* data, System.UInt32 length)
+  internal unsafe static void OnTrustedRootsBinaryData (Chilkat._TrustedRootsCallback* c, byte* data, System.UInt32 length)
 {
   Chilkat.BinaryDataEventArgs evt_args = new Chilkat.BinaryDataEventArgs(data,length);
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));

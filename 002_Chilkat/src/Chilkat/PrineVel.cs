@@ -467,16 +467,16 @@ namespace Chilkat
 	}
 }
 /// <summary>
-/// The stream handlers' slots (cr: a Stream's GCHandle, cs: a byte array's) and the engine's I/O
-/// parameters and log, passed through unread.
+/// The stream handlers' slots (StreamHandleSlot: a Stream's GCHandle, ByteArrayHandleSlot: a byte
+/// array's) and the engine's I/O parameters and log, passed through unread.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-internal struct cr
+internal struct StreamHandleSlot
 {
 	private long m_alignment;
 }
 [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-internal struct cs
+internal struct ByteArrayHandleSlot
 {
 	private long m_alignment;
 }
