@@ -26,13 +26,13 @@ public unsafe class EngineTests
             Case("AuthUtil", () => Module1.CreateAuthUtil(), () => new AuthUtil(), p => new AuthUtil(p), w => "", ""),
             Case("CertChain", () => Module1.CertChain_Create(), () => new CertChain(), p => new CertChain(p),
                 w => { var c = (CertChain)w; return c.NumCerts + " " + c.NumExpiredCerts + " " + c.ReachesRoot; }, "0 0 False"),
-            Case("Formats", () => Module1.ctq(), () => new Formats(), p => new Formats(p), w => "", ""),
+            Case("Formats", () => Module1.Formats_Create(), () => new Formats(), p => new Formats(p), w => "", ""),
             Case("OAuth1", () => Module1.chilkat_createClsOAuth1(), () => new OAuth1(), p => new OAuth1(p), w => "", ""),
             Case("Pkcs11", () => Module1._ckxwCreatePkcs1132(), () => new Pkcs11(), p => new Pkcs11(p), w => ((Pkcs11)w).NumCerts.ToString(), "0"),
-            Case("ScMinidriver", () => Module1.gsi(), () => new ScMinidriver(), p => new ScMinidriver(p), w => ((ScMinidriver)w).MaxContainers.ToString(), "0"),
+            Case("ScMinidriver", () => Module1.ScMinidriver_Create(), () => new ScMinidriver(), p => new ScMinidriver(p), w => ((ScMinidriver)w).MaxContainers.ToString(), "0"),
             Case("SecureString", () => Module1.ChilkatObjectRef_CppConstruct13(), () => new Chilkat.SecureString(), p => new Chilkat.SecureString(p),
                 w => { var s = (Chilkat.SecureString)w; bool was = s.ReadOnly; s.ReadOnly = true; return was + " " + s.ReadOnly; }, "False True"),
-            Case("ServerSentEvent", () => Module1.gnx(), () => new ServerSentEvent(), p => new ServerSentEvent(p), w => ((ServerSentEvent)w).Retry.ToString(), "0"),
+            Case("ServerSentEvent", () => Module1.ServerSentEvent_Create(), () => new ServerSentEvent(), p => new ServerSentEvent(p), w => ((ServerSentEvent)w).Retry.ToString(), "0"),
             Case("Url", () => Module1.CkUrl_Create(), () => new Url(), p => new Url(p), w => ((Url)w).Port + " " + ((Url)w).Ssl, "0 False"),
             Case("XmlCertVault", () => Module1._ckxwCreateXmlCertVault32(), () => new XmlCertVault(), p => new XmlCertVault(p), w => "", "")
         };
@@ -59,8 +59,8 @@ public unsafe class EngineTests
 
         // The test holds two references of its own, so the object outlives the wrapper.
         void* impl = create();
-        Module1.apk((RefCountedObject*)impl);
-        Module1.apk((RefCountedObject*)impl);
+        Module1.IncRefCount((RefCountedObject*)impl);
+        Module1.IncRefCount((RefCountedObject*)impl);
         IDisposable wrapper = wrap(impl);
         int held = *(int*)impl;
         LastMethodSuccess(wrapper, true);

@@ -138,9 +138,9 @@ internal partial class Module1
 	{
 		if (pClsTask != null)
 	    {
-	        // apk is called on the native task before the Task wrapper is built around it, and
+	        // IncRefCount is called on the native task before the Task wrapper is built around it, and
 	        // this order must be kept. A null task skips both the call and the event.
-	        Module1.apk((RefCountedObject *)pClsTask);
+	        Module1.IncRefCount((RefCountedObject *)pClsTask);
 		    TaskCompletedEventArgs evtObj = new TaskCompletedEventArgs(new Task(pClsTask));
             GCHandle handle;
             Ai _obj;
@@ -261,8 +261,8 @@ internal partial class Module1
 	{
 		if (pClsTask != null)
 	    {
-	        // apk must run before the Task wrapper is created, as in the Ai handler.
-	        Module1.apk((RefCountedObject *)pClsTask);
+	        // IncRefCount must run before the Task wrapper is created, as in the Ai handler.
+	        Module1.IncRefCount((RefCountedObject *)pClsTask);
 		    TaskCompletedEventArgs evtObj = new TaskCompletedEventArgs(new Task(pClsTask));
             GCHandle handle;
             As2 _obj;
@@ -378,8 +378,8 @@ internal partial class Module1
 	{
 		if (pClsTask != null)
 	    {
-	        // apk must run before the Task wrapper is created, as in the Ai handler.
-	        Module1.apk((RefCountedObject *)pClsTask);
+	        // IncRefCount must run before the Task wrapper is created, as in the Ai handler.
+	        Module1.IncRefCount((RefCountedObject *)pClsTask);
 		    TaskCompletedEventArgs evtObj = new TaskCompletedEventArgs(new Task(pClsTask));
             GCHandle handle;
             AuthGoogle _obj;
@@ -495,8 +495,8 @@ internal partial class Module1
 	{
 		if (pClsTask != null)
 	    {
-	        // apk must run before the Task wrapper is created, as in the Ai handler.
-	        Module1.apk((RefCountedObject *)pClsTask);
+	        // IncRefCount must run before the Task wrapper is created, as in the Ai handler.
+	        Module1.IncRefCount((RefCountedObject *)pClsTask);
 		    TaskCompletedEventArgs evtObj = new TaskCompletedEventArgs(new Task(pClsTask));
             GCHandle handle;
             Bz2 _obj;
@@ -612,8 +612,8 @@ internal partial class Module1
 	{
 		if (pClsTask != null)
 	    {
-	        // apk must run before the Task wrapper is created, as in the Ai handler.
-	        Module1.apk((RefCountedObject *)pClsTask);
+	        // IncRefCount must run before the Task wrapper is created, as in the Ai handler.
+	        Module1.IncRefCount((RefCountedObject *)pClsTask);
 		    TaskCompletedEventArgs evtObj = new TaskCompletedEventArgs(new Task(pClsTask));
             GCHandle handle;
             Cert _obj;

@@ -119,12 +119,12 @@ internal unsafe partial class Module1 {
 	/// Hands a finished background task to the CodeSign wrapper as a Task object.
 	/// </summary>
 	unsafe internal static void OnCodeSignTaskCompleted(Chilkat._CodeSignCallback* c, ClsTask* pClsTask) {
-		// A null task pointer ends the call with no event and no call to apk.
+		// A null task pointer ends the call with no event and no call to IncRefCount.
 		if (pClsTask != null) {
-			// apk runs on the task before it is wrapped. It also runs when the handle's Target
+			// IncRefCount runs on the task before it is wrapped. It also runs when the handle's Target
 			// turns out null and no event is raised.
-			apk((RefCountedObject*)pClsTask);
-			// The Task wrapper is built from the same native pointer that was passed to apk.
+			IncRefCount((RefCountedObject*)pClsTask);
+			// The Task wrapper is built from the same native pointer that was passed to IncRefCount.
 			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
 			IntPtr ptrCheck;
 			ptrCheck = new IntPtr(*((int*)c + 5));
@@ -267,12 +267,12 @@ internal unsafe partial class Module1 {
 
 	}
 	/// <summary>
-	/// Task completion for the Compression wrapper. apk runs before the target check, as in the
+	/// Task completion for the Compression wrapper. IncRefCount runs before the target check, as in the
 	/// CodeSign bridge.
 	/// </summary>
 	unsafe internal static void OnCompressionTaskCompleted(Chilkat._CompressionCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
-			apk((RefCountedObject*)pClsTask);
+			IncRefCount((RefCountedObject*)pClsTask);
 			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
 			IntPtr ptrCheck;
 			ptrCheck = new IntPtr(*((int*)c + 5));
@@ -416,7 +416,7 @@ internal unsafe partial class Module1 {
 	/// </summary>
 	unsafe internal static void OnCrypt2TaskCompleted(Chilkat._Crypt2Callback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
-			apk((RefCountedObject*)pClsTask);
+			IncRefCount((RefCountedObject*)pClsTask);
 			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
 			IntPtr ptrCheck;
 			ptrCheck = new IntPtr(*((int*)c + 5));
@@ -554,11 +554,11 @@ internal unsafe partial class Module1 {
 
 	}
 	/// <summary>
-	/// Task completion for the Dkim wrapper. apk runs even when no event is raised.
+	/// Task completion for the Dkim wrapper. IncRefCount runs even when no event is raised.
 	/// </summary>
 	unsafe internal static void OnDkimTaskCompleted(Chilkat._DkimCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
-			apk((RefCountedObject*)pClsTask);
+			IncRefCount((RefCountedObject*)pClsTask);
 			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
 			IntPtr ptrCheck;
 			ptrCheck = new IntPtr(*((int*)c + 5));
@@ -700,7 +700,7 @@ internal unsafe partial class Module1 {
 	/// </summary>
 	unsafe internal static void OnDnsTaskCompleted(Chilkat._DnsCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
-			apk((RefCountedObject*)pClsTask);
+			IncRefCount((RefCountedObject*)pClsTask);
 			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
 			IntPtr ptrCheck;
 			ptrCheck = new IntPtr(*((int*)c + 5));

@@ -6,13 +6,6 @@ using Chilkat;
 internal partial class Module1
 {
     /// <summary>
-    /// Declared with no body and marked Unmanaged, so calls go straight to the native
-    /// reference-count increment.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern unsafe void ck_tsw_sharedObjAddRef(RefCountedObject* obj);
-
-    /// <summary>
     /// The progress event is raised even when abort is null. Only the write-back of the answer
     /// depends on the pointer.
     /// </summary>
@@ -43,7 +36,7 @@ internal partial class Module1
         if (pClsTask != null)
         {
             // Bump the reference count of the shared object...
-            apk((RefCountedObject*)pClsTask);
+            IncRefCount((RefCountedObject*)pClsTask);
 
             // Task wraps the same native object pointer. The reference added above is taken before
             // the target check, so every non-null task passed in gains one reference, whether or
@@ -324,7 +317,7 @@ internal partial class Module1
         if (pClsTask != null)
         {
             // Bump the reference count of the shared object...
-            apk((RefCountedObject*)pClsTask);
+            IncRefCount((RefCountedObject*)pClsTask);
 
             TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Task((void*)pClsTask));
             IntPtr pCallbackData = new IntPtr(*(int*)((byte*)c + 20));
@@ -388,7 +381,7 @@ internal partial class Module1
         if (pClsTask != null)
         {
             // Bump the reference count of the shared object...
-            apk((RefCountedObject*)pClsTask);
+            IncRefCount((RefCountedObject*)pClsTask);
 
             TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Task((void*)pClsTask));
             IntPtr pCallbackData = new IntPtr(*(int*)((byte*)c + 20));

@@ -102,23 +102,23 @@ partial class Module1
     }
 
     /// <summary>
-    /// Task-finished handler. A null task returns before apk, so nothing goes back to the engine
+    /// Task-finished handler. A null task returns before IncRefCount, so nothing goes back to the engine
     /// and no event fires.
     /// </summary>
     unsafe internal static void OnHttpCurlTaskCompleted(_HttpCurlCallback* c, ClsTask* pClsTask)
     {
         if (pClsTask == null)
             return;
-        // apk must run before the Chilkat.Task wrapper exists and before any listener sees the
+        // IncRefCount must run before the Chilkat.Task wrapper exists and before any listener sees the
         // task. Keep this order.
-        apk((RefCountedObject*)pClsTask);
+        IncRefCount((RefCountedObject*)pClsTask);
 
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
         HttpCurl obj = gcHandle.Target as HttpCurl;
         if (obj != null)
         {
-            // The wrapper holds the same native task pointer that apk just received.
+            // The wrapper holds the same native task pointer that IncRefCount just received.
             TaskCompletedEventArgs ev = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
             obj.FireTaskCompleted(obj, ev);
         }
@@ -208,13 +208,13 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same null check and apk ordering as OnHttpCurlTaskCompleted.
+    /// Follows the same null check and IncRefCount ordering as OnHttpCurlTaskCompleted.
     /// </summary>
     unsafe internal static void OnImapTaskCompleted(_ImapCallback* c, ClsTask* pClsTask)
     {
         if (pClsTask == null)
             return;
-        apk((RefCountedObject*)pClsTask);
+        IncRefCount((RefCountedObject*)pClsTask);
 
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -308,13 +308,13 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same null check and apk ordering as OnHttpCurlTaskCompleted, for Js.
+    /// Follows the same null check and IncRefCount ordering as OnHttpCurlTaskCompleted, for Js.
     /// </summary>
     unsafe internal static void OnJsTaskCompleted(_JsCallback* c, ClsTask* pClsTask)
     {
         if (pClsTask == null)
             return;
-        apk((RefCountedObject*)pClsTask);
+        IncRefCount((RefCountedObject*)pClsTask);
 
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -385,13 +385,13 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same null check and apk ordering as OnHttpCurlTaskCompleted, for MailMan.
+    /// Follows the same null check and IncRefCount ordering as OnHttpCurlTaskCompleted, for MailMan.
     /// </summary>
     unsafe internal static void OnMailManTaskCompleted(_MailManCallback* c, ClsTask* pClsTask)
     {
         if (pClsTask == null)
             return;
-        apk((RefCountedObject*)pClsTask);
+        IncRefCount((RefCountedObject*)pClsTask);
 
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;
@@ -503,13 +503,13 @@ partial class Module1
     }
 
     /// <summary>
-    /// Follows the same null check and apk ordering as OnHttpCurlTaskCompleted, for Mcp.
+    /// Follows the same null check and IncRefCount ordering as OnHttpCurlTaskCompleted, for Mcp.
     /// </summary>
     unsafe internal static void OnMcpTaskCompleted(_McpCallback* c, ClsTask* pClsTask)
     {
         if (pClsTask == null)
             return;
-        apk((RefCountedObject*)pClsTask);
+        IncRefCount((RefCountedObject*)pClsTask);
 
         IntPtr iCb = new IntPtr(c->m_extension);
         GCHandle gcHandle = (GCHandle)iCb;

@@ -3,13 +3,6 @@ using System;
 internal partial class Module1 {
 
   /// <summary>
-  /// This is implemented in unmanaged code and called with its signature kept exactly as declared.
-  /// It must be given a pointer to a reference-counted native object, which the task callbacks
-  /// obtain by casting their ClsTask pointer.
-  /// </summary>
-  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-  internal static unsafe extern void IncRefCount(RefCountedObject* p0);
-  /// <summary>
   /// This forwards a name/value progress pair from the native Mht component to its managed object's
   /// ProgressInfo event. Both strings are native char pointers handed to the args constructor.
   /// </summary>
@@ -83,7 +76,7 @@ internal partial class Module1 {
   }
   /// <summary>
   /// This reports a finished background task as a managed Task wrapper around the native pointer.
-  /// The wrapper holds the reference added by apk.
+  /// The wrapper holds the reference added by IncRefCount.
   /// </summary>
   internal static unsafe void OnMhtTaskCompleted(Chilkat._MhtCallback* c, ClsTask* pClsTask) {
     // A null task pointer means there is nothing to report. The count is left alone and no event
@@ -92,7 +85,7 @@ internal partial class Module1 {
       // The native task's count is raised before the managed wrapper exists. It is raised even
       // when the owner check below fails and no event fires, because the increment does not depend
       // on that check.
-      apk((RefCountedObject*)pClsTask);
+      IncRefCount((RefCountedObject*)pClsTask);
       System.IntPtr ownerHandle;
       Chilkat.Mht sender;
       System.IntPtr senderHandle;
@@ -239,7 +232,7 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe void OnOAuth2TaskCompleted(Chilkat._OAuth2Callback* c, ClsTask* pClsTask) {
     if (pClsTask != null) {
-      apk((RefCountedObject*)pClsTask);
+      IncRefCount((RefCountedObject*)pClsTask);
       System.IntPtr ownerHandle;
       Chilkat.OAuth2 sender;
       System.IntPtr senderHandle;
@@ -375,7 +368,7 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe void OnPdfTaskCompleted(Chilkat._PdfCallback* c, ClsTask* pClsTask) {
     if (pClsTask != null) {
-      apk((RefCountedObject*)pClsTask);
+      IncRefCount((RefCountedObject*)pClsTask);
       System.IntPtr ownerHandle;
       Chilkat.Pdf sender;
       System.IntPtr senderHandle;
@@ -510,7 +503,7 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe void OnPrivateKeyTaskCompleted(Chilkat._PrivateKeyCallback* c, ClsTask* pClsTask) {
     if (pClsTask != null) {
-      apk((RefCountedObject*)pClsTask);
+      IncRefCount((RefCountedObject*)pClsTask);
       System.IntPtr ownerHandle;
       Chilkat.PrivateKey sender;
       System.IntPtr senderHandle;
@@ -644,7 +637,7 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe void OnRestTaskCompleted(Chilkat._RestCallback* c, ClsTask* pClsTask) {
     if (pClsTask != null) {
-      apk((RefCountedObject*)pClsTask);
+      IncRefCount((RefCountedObject*)pClsTask);
       System.IntPtr ownerHandle;
       Chilkat.Rest sender;
       System.IntPtr senderHandle;

@@ -41,11 +41,11 @@ unsafe internal static void OnSCardBinaryData(_SCardCallback* c, byte* data, UIn
 
 unsafe internal static void OnSCardTaskCompleted(_SCardCallback* c, ClsTask *pClsTask)
 {
-	// A null task pointer raises no event. apk has to run before the raw pointer is wrapped in
+	// A null task pointer raises no event. IncRefCount has to run before the raw pointer is wrapped in
 	// Chilkat.Task, so the wrapper is built over a task whose lifetime has already been extended.
 	if (pClsTask == null) return;
 	// Extend the lifetime of the ClsTask until the object can be reconstructed.
-	Module1.apk((RefCountedObject*)pClsTask);
+	Module1.IncRefCount((RefCountedObject*)pClsTask);
 	// Create a new C# TaskCompletedEventArgs object, passing the struct fields
 	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
@@ -155,11 +155,11 @@ unsafe internal static void OnSFtpProgressInfo(_SFtpCallback* c, sbyte* name, sb
 
 unsafe internal static void OnSFtpTaskCompleted(_SFtpCallback* c, ClsTask *pClsTask)
 {
-	// The rule for task completion matches SCard: a null task means no event, and apk runs before
+	// The rule for task completion matches SCard: a null task means no event, and IncRefCount runs before
 	// the Chilkat.Task wrapper is built.
 	if (pClsTask == null) return;
 	// Extend the lifetime of the ClsTask until the object can be reconstructed.
-	Module1.apk((RefCountedObject*)pClsTask);
+	Module1.IncRefCount((RefCountedObject*)pClsTask);
 	// Create a new C# TaskCompletedEventArgs object, passing the struct fields
 	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
@@ -361,10 +361,10 @@ unsafe internal static void OnScpBinaryData(_ScpCallback* c, byte* data, UInt32 
 /// </summary>
 unsafe internal static void OnScpTaskCompleted(_ScpCallback* c, ClsTask *pClsTask)
 {
-	// A null task means no event. apk must stay ahead of the Chilkat.Task construction below.
+	// A null task means no event. IncRefCount must stay ahead of the Chilkat.Task construction below.
 	if (pClsTask == null) return;
 	// Extend the lifetime of the ClsTask until the object can be reconstructed.
-	Module1.apk((RefCountedObject*)pClsTask);
+	Module1.IncRefCount((RefCountedObject*)pClsTask);
 	// Create a new C# TaskCompletedEventArgs object, passing the struct fields
 	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
@@ -517,10 +517,10 @@ unsafe internal static void OnSecretsBinaryData(_SecretsCallback* c, byte* data,
 /// </summary>
 unsafe internal static void OnSecretsTaskCompleted(_SecretsCallback* c, ClsTask *pClsTask)
 {
-	// A null task means no event. apk runs before the pointer is wrapped.
+	// A null task means no event. IncRefCount runs before the pointer is wrapped.
 	if (pClsTask == null) return;
 	// Extend the lifetime of the ClsTask until the object can be reconstructed.
-	Module1.apk((RefCountedObject*)pClsTask);
+	Module1.IncRefCount((RefCountedObject*)pClsTask);
 	// Create a new C# TaskCompletedEventArgs object, passing the struct fields
 	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
@@ -625,10 +625,10 @@ unsafe internal static void OnSocketProgressInfo(_SocketCallback* c, sbyte* name
 
 unsafe internal static void OnSocketTaskCompleted(_SocketCallback* c, ClsTask *pClsTask)
 {
-	// A null task raises no Socket event. apk precedes the Chilkat.Task construction.
+	// A null task raises no Socket event. IncRefCount precedes the Chilkat.Task construction.
 	if (pClsTask == null) return;
 	// Extend the lifetime of the ClsTask until the object can be reconstructed.
-	Module1.apk((RefCountedObject*)pClsTask);
+	Module1.IncRefCount((RefCountedObject*)pClsTask);
 	// Create a new C# TaskCompletedEventArgs object, passing the struct fields
 	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
@@ -780,10 +780,10 @@ unsafe internal static void OnSpiderBinaryData(_SpiderCallback* c, byte* data, U
 /// </summary>
 unsafe internal static void OnSpiderTaskCompleted(_SpiderCallback* c, ClsTask *pClsTask)
 {
-	// A null task means no event. apk must come before the Chilkat.Task wrapper.
+	// A null task means no event. IncRefCount must come before the Chilkat.Task wrapper.
 	if (pClsTask == null) return;
 	// Extend the lifetime of the ClsTask until the object can be reconstructed.
-	Module1.apk((RefCountedObject*)pClsTask);
+	Module1.IncRefCount((RefCountedObject*)pClsTask);
 	// Create a new C# TaskCompletedEventArgs object, passing the struct fields
 	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));

@@ -75,7 +75,7 @@ using System.Security.Permissions;
 }
 
   /// <summary>
-  /// A null task means nothing is raised and apk is not called.
+  /// A null task means nothing is raised and IncRefCount is not called.
   /// </summary>
   internal unsafe static void OnSshTaskCompleted (Chilkat._SshCallback* c, ClsTask* pClsTask)
 {
@@ -83,7 +83,7 @@ using System.Security.Permissions;
   {
     // Runs before the managed Task is built. It runs even when the owner's target is gone and the
     // event is never raised.
-    Module1.apk((RefCountedObject *) (pClsTask)) ;
+    Module1.IncRefCount((RefCountedObject *) (pClsTask)) ;
   Chilkat.TaskCompletedEventArgs evt_args = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));
   if (g.Target != null) {
@@ -169,7 +169,7 @@ using System.Security.Permissions;
 {
   if (pClsTask != null)
   {
-    Module1.apk((RefCountedObject *) (pClsTask)) ;
+    Module1.IncRefCount((RefCountedObject *) (pClsTask)) ;
   Chilkat.TaskCompletedEventArgs evt_args = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));
   if (g.Target != null) {
@@ -252,7 +252,7 @@ using System.Security.Permissions;
 {
   if (pClsTask != null)
   {
-    Module1.apk((RefCountedObject *) (pClsTask)) ;
+    Module1.IncRefCount((RefCountedObject *) (pClsTask)) ;
   Chilkat.TaskCompletedEventArgs evt_args = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));
   if (g.Target != null) {
@@ -451,7 +451,7 @@ using System.Security.Permissions;
 {
   if (pClsTask != null)
   {
-    Module1.apk((RefCountedObject *) (pClsTask)) ;
+    Module1.IncRefCount((RefCountedObject *) (pClsTask)) ;
   Chilkat.TaskCompletedEventArgs evt_args = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
   GCHandle g = (GCHandle )new System.IntPtr(*(Int32*)((Byte*) c+20));
   if (g.Target != null) {

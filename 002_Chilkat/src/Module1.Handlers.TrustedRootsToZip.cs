@@ -4,12 +4,6 @@ using Chilkat;
 internal partial class Module1 
 {
 	/// <summary>
-	/// This is an unmanaged extern declared with PreserveSig, so its signature is used as written
-	/// and no HRESULT is turned into an exception.
-	/// </summary>
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged|System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-	internal extern static unsafe void AddRef(RefCountedObject* p0);
-	/// <summary>
 	/// Raises TaskCompleted on the owning TrustedRoots with a Task that wraps the native task. A
 	/// null task pointer raises nothing and adds no reference.
 	/// </summary>
@@ -17,7 +11,7 @@ internal partial class Module1
 		if (pClsTask != null) {
 			// One reference is added for every non-null task. This happens before the Task wrapper
 			// is built, and whether or not a target is found to receive the event.
-			apk((RefCountedObject*)pClsTask);
+			IncRefCount((RefCountedObject*)pClsTask);
 			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task((void*)pClsTask));
 			// The callback block holds a GCHandle to its owning TrustedRoots at byte offset 20. It
 			// is read as a 32-bit int and rebuilt into a handle on every call. When Target is null
@@ -114,7 +108,7 @@ internal partial class Module1
 	/// </summary>
 	unsafe internal static void UnixCompressTaskCompleted(_UnixCompressCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
-			apk((RefCountedObject*)pClsTask);
+			IncRefCount((RefCountedObject*)pClsTask);
 			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task((void*)pClsTask));
 			if (((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target != null) {
 				UnixCompress target = (UnixCompress)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target;
@@ -191,7 +185,7 @@ internal partial class Module1
 	/// </summary>
 	unsafe internal static void UploadTaskCompleted(_UploadCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
-			apk((RefCountedObject*)pClsTask);
+			IncRefCount((RefCountedObject*)pClsTask);
 			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task((void*)pClsTask));
 			if (((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target != null) {
 				Upload target = (Upload)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target;
@@ -266,7 +260,7 @@ internal partial class Module1
 	/// </summary>
 	unsafe internal static void WebSocketTaskCompleted(_WebSocketCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
-			apk((RefCountedObject*)pClsTask);
+			IncRefCount((RefCountedObject*)pClsTask);
 			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task((void*)pClsTask));
 			if (((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target != null) {
 				WebSocket target = (WebSocket)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target;
@@ -341,7 +335,7 @@ internal partial class Module1
 	/// </summary>
 	unsafe internal static void XmlDSigGenTaskCompleted(_XmlDSigGenCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
-			apk((RefCountedObject*)pClsTask);
+			IncRefCount((RefCountedObject*)pClsTask);
 			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task((void*)pClsTask));
 			if (((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target != null) {
 				XmlDSigGen target = (XmlDSigGen)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target;
@@ -396,7 +390,7 @@ internal partial class Module1
 	/// </summary>
 	unsafe internal static void ZipTaskCompleted(_ZipCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
-			apk((RefCountedObject*)pClsTask);
+			IncRefCount((RefCountedObject*)pClsTask);
 			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task((void*)pClsTask));
 			if (((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target != null) {
 				Zip target = (Zip)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target;

@@ -20,7 +20,7 @@ namespace Chilkat {
 			m_lockImpl = new object();
 
 			// Same class code as the other constructor.
-			Module1.aep = 464;
+			Module1.LastCreatedClassId = 464;
 		}
 
 		/// <summary>
@@ -32,7 +32,7 @@ namespace Chilkat {
 
 			// Instantiate the native class
 			m_impl = Module1.ChilkatAccounts_Create();
-			Module1.aep = 464;
+			Module1.LastCreatedClassId = 464;
 		}
 		/// <summary>
 		/// Internal Method. Intended for internal use only.
@@ -55,7 +55,7 @@ namespace Chilkat {
 					Monitor.Exit(m_lockImpl);
 					return false;
 				}
-				bool ret = Module1.aoh((ClsBase*)impl);
+				bool ret = Module1.GetLastMethodSuccess((ClsBase*)impl);
 				Monitor.Exit(m_lockImpl);
 				return ret; 
 			}
@@ -68,7 +68,7 @@ namespace Chilkat {
 					Monitor.Exit(m_lockImpl);
 					return;
 				}
-				Module1.aog((ClsBase*)impl,value);
+				Module1.SetLastMethodSuccess((ClsBase*)impl,value);
 				Monitor.Exit(m_lockImpl);
 			}
 		}

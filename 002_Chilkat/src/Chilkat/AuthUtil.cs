@@ -13,18 +13,18 @@ public unsafe AuthUtil(void *impl)
     m_lockImpl = new object();
     // Adopted pointers get their own reference, so this wrapper and the caller each hold one; a
     // null pointer leaves the wrapper inert.
-    if (m_impl != null) Module1.apk((RefCountedObject*)m_impl);
+    if (m_impl != null) Module1.IncRefCount((RefCountedObject*)m_impl);
     // The type code is written to a shared Module1 field on every construction, not stored per
     // instance, so the last object built sets it.
-    Module1.aep = 464;
+    Module1.LastCreatedClassId = 464;
 }
 
 public unsafe AuthUtil()
 {
     m_lockImpl = new object();
     m_impl = Module1.CreateAuthUtil();
-    if (m_impl != null) Module1.apk((RefCountedObject*)m_impl);
-    Module1.aep = 464;
+    if (m_impl != null) Module1.IncRefCount((RefCountedObject*)m_impl);
+    Module1.LastCreatedClassId = 464;
 }
 
 public unsafe void *getImpl()
@@ -36,9 +36,9 @@ public unsafe void *getImpl()
 public unsafe bool LastMethodSuccess
 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    get { return (m_impl == null) ? false : Module1.aoh((ClsBase*)m_impl); }
+    get { return (m_impl == null) ? false : Module1.GetLastMethodSuccess((ClsBase*)m_impl); }
     [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    set { if (m_impl != null) Module1.aog((ClsBase*)m_impl,value); }
+    set { if (m_impl != null) Module1.SetLastMethodSuccess((ClsBase*)m_impl,value); }
 }
 
 

@@ -17,7 +17,7 @@ namespace Chilkat
 
         public unsafe ByteBuffer()
         {
-            m_impl = Module1.ayn();
+            m_impl = Module1.DataBuffer_Create();
         }
 
         public unsafe uint Length
@@ -28,7 +28,7 @@ namespace Chilkat
                     return 0;
                 }
 
-                return Module1.aqj(m_impl);
+                return Module1.DataBuffer_getSize(m_impl);
             }
         }
 
@@ -41,7 +41,7 @@ namespace Chilkat
 
             // Length is read from the native buffer on each call, so copying it straight after
             // keeps data pointer and count from the same buffer.
-            byte[] bytes = CkMarshal.UnmanagedToManaged(Module1.aqi(m_impl), (int)Module1.aqj(m_impl));
+            byte[] bytes = CkMarshal.UnmanagedToManaged(Module1.DataBuffer_getData(m_impl), (int)Module1.DataBuffer_getSize(m_impl));
             return bytes;
 
         }

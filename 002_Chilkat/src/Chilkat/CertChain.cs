@@ -22,11 +22,11 @@ namespace Chilkat {
 			{
 			    // Both constructors add a reference, so this wrapper holds its own count on the
 			    // native object even when the caller passed one it already owns.
-			    Module1.apk((RefCountedObject *)m_impl);
+			    Module1.IncRefCount((RefCountedObject *)m_impl);
 			}
 			// Set after every construction, including a null impl, so it reflects the most recent
 			// wrapper built rather than a successful one.
-			Module1.aep = 464;
+			Module1.LastCreatedClassId = 464;
 
 
 		}
@@ -43,9 +43,9 @@ namespace Chilkat {
 			m_impl = obj;
 			if (m_impl != null)
 			{
-			    Module1.apk((RefCountedObject *)m_impl);
+			    Module1.IncRefCount((RefCountedObject *)m_impl);
 			}
-			Module1.aep = 464;
+			Module1.LastCreatedClassId = 464;
 
 
 		}
@@ -72,7 +72,7 @@ namespace Chilkat {
 				if (m_impl == null)
 				    return false;
 
-				return Module1.aoh((ClsBase *)m_impl);
+				return Module1.GetLastMethodSuccess((ClsBase *)m_impl);
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -80,7 +80,7 @@ namespace Chilkat {
 				if (m_impl == null)
 				    return;
 
-				Module1.aog((ClsBase *)m_impl, value);
+				Module1.SetLastMethodSuccess((ClsBase *)m_impl, value);
 			}
 		}
 

@@ -22,20 +22,20 @@ namespace Chilkat
             m_lockImpl = new Object();
             
             if (m_impl != null)
-            	{Module1.apk((RefCountedObject *)m_impl)
+            	{Module1.IncRefCount((RefCountedObject *)m_impl)
             	;}
-            Module1.aep = 4;
+            Module1.LastCreatedClassId = 4;
         }
 
         // Constructor
         unsafe public Formats()
         {
             m_lockImpl = new Object();
-            m_impl = (ClsFormats *)Module1.ctq();
+            m_impl = (ClsFormats *)Module1.Formats_Create();
             if (m_impl != null)
-            	{Module1.apk((RefCountedObject *)m_impl)
+            	{Module1.IncRefCount((RefCountedObject *)m_impl)
             	;}
-            Module1.aep = 4;
+            Module1.LastCreatedClassId = 4;
         }
 
         unsafe public void *getImpl()
@@ -47,12 +47,12 @@ namespace Chilkat
 			[return: MarshalAs(UnmanagedType.U1)]
 			get { unsafe {
                     if (m_impl == null) {return false;}
-					return Module1.aoh((ClsBase *)m_impl);
+					return Module1.GetLastMethodSuccess((ClsBase *)m_impl);
 				}
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set { unsafe {
-                    if (m_impl != null) {Module1.aog((ClsBase *)m_impl, value)
+                    if (m_impl != null) {Module1.SetLastMethodSuccess((ClsBase *)m_impl, value)
                     ;}
 				}
 			}

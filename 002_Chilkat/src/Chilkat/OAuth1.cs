@@ -23,10 +23,10 @@ namespace Chilkat {
             {
                 // An adopted pointer gets its own reference, so the caller keeps ownership of the
                 // reference it already held.
-                Module1.apk((RefCountedObject *)pObj);
+                Module1.IncRefCount((RefCountedObject *)pObj);
             }
 
-            Module1.aep = 464;
+            Module1.LastCreatedClassId = 464;
         }
 
         public OAuth1()
@@ -40,10 +40,10 @@ namespace Chilkat {
                 {
                     // The new object also gets an addRef, so its count includes this wrapper's
                     // reference; both constructors leave the count in the same state.
-                    Module1.apk((RefCountedObject *)m_impl);
+                    Module1.IncRefCount((RefCountedObject *)m_impl);
                 }
 
-                Module1.aep = 464;
+                Module1.LastCreatedClassId = 464;
             }
         }
 
@@ -71,7 +71,7 @@ namespace Chilkat {
                     if (m_impl == null)
                        return false;
 
-                    return Module1.aoh((ClsBase *)m_impl);
+                    return Module1.GetLastMethodSuccess((ClsBase *)m_impl);
                 }
             }
             [param: MarshalAs(UnmanagedType.U1)]
@@ -81,7 +81,7 @@ namespace Chilkat {
                     // With no native object, setting the value is silently ignored.
                     if (m_impl != null) 
                     {
-                        Module1.aog((ClsBase *)m_impl,value);
+                        Module1.SetLastMethodSuccess((ClsBase *)m_impl,value);
                     }
                 }
             }

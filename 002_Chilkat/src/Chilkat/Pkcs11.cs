@@ -36,7 +36,7 @@ namespace Chilkat {
 					m_impl = (ClsPkcs11 *)impl;
 					m_lockImpl = new object();
 					if (m_impl != null) {
-						Module1.apk((RefCountedObject *)m_impl);
+						Module1.IncRefCount((RefCountedObject *)m_impl);
 					}
 		
 					// Global library setup runs only when auto-init is switched on, and only on
@@ -60,7 +60,7 @@ namespace Chilkat {
 					ClsPkcs11 *tmp_m_impl = Module1._ckxwCreatePkcs1132();
 					m_impl = tmp_m_impl;
 					if (m_impl != null) {
-						Module1.apk((RefCountedObject *)m_impl);
+						Module1.IncRefCount((RefCountedObject *)m_impl);
 					}
 				}
 
@@ -88,7 +88,7 @@ namespace Chilkat {
 					return false;
 				}
 
-				return Module1.aoh((ClsBase *)impl);
+				return Module1.GetLastMethodSuccess((ClsBase *)impl);
 			}
 				[param: MarshalAs(UnmanagedType.U1)]
 			set {
@@ -96,7 +96,7 @@ namespace Chilkat {
 
 				impl = (ClsPkcs11 *)m_impl;
 				if (impl != null) {
-					Module1.aog((ClsBase *)impl, value);
+					Module1.SetLastMethodSuccess((ClsBase *)impl, value);
 				}
 			}
 		}

@@ -29,7 +29,7 @@ namespace Chilkat
 					{
 						// Constructs the native object in place in the already allocated block and
 						// returns the pointer stored as the instance.
-						instance = Module1.bwv((ClsFileSys*)memory);
+						instance = Module1.FileSys_Construct((ClsFileSys*)memory);
 					}
 					m_fs = instance;
 				}

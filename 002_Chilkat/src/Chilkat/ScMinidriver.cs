@@ -16,9 +16,9 @@ namespace Chilkat {
             {
                 // Takes a reference on the native object, so the wrapper shares it with whoever
                 // passed the pointer rather than owning it outright.
-                Module1.apk((RefCountedObject*)created);
+                Module1.IncRefCount((RefCountedObject*)created);
             }
-            Module1.aep = 464;
+            Module1.LastCreatedClassId = 464;
         }
 
         public unsafe ScMinidriver()
@@ -26,13 +26,13 @@ namespace Chilkat {
             this.m_lockImpl = new object();
             // A null result is tolerated; every member below then falls back to a default instead
             // of dereferencing it.
-            ClsScMinidriver* created = Module1.gsi();
+            ClsScMinidriver* created = Module1.ScMinidriver_Create();
             this.m_impl = created;
             if (created != null)
             {
-                Module1.apk((RefCountedObject*)created);
+                Module1.IncRefCount((RefCountedObject*)created);
             }
-            Module1.aep = 464;
+            Module1.LastCreatedClassId = 464;
         }
 
         public unsafe void* getImpl()
@@ -49,13 +49,13 @@ namespace Chilkat {
                 if (impl == null) {
                     return false;
                 }
-                return Module1.aoh((ClsBase*)impl);
+                return Module1.GetLastMethodSuccess((ClsBase*)impl);
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set {
                 ClsScMinidriver* impl = this.m_impl;
                 if (impl != null) {
-                    Module1.aog((ClsBase*)impl, value);
+                    Module1.SetLastMethodSuccess((ClsBase*)impl, value);
                 }
             }
         }
@@ -67,7 +67,7 @@ namespace Chilkat {
                     // Zero containers is returned when no native object exists.
                     return 0;
                 }
-                return Module1.gsf(impl);
+                return Module1.ScMinidriver_getMaxContainers(impl);
             }
         }
 

@@ -13,9 +13,9 @@ namespace Chilkat {
             m_lockImpl = new Object();
             ClsSecureString* tmp_impl = m_impl;
             if (tmp_impl != null) {
-                Module1.apk((RefCountedObject*)tmp_impl);
+                Module1.IncRefCount((RefCountedObject*)tmp_impl);
             }
-            Module1.aep = 464;
+            Module1.LastCreatedClassId = 464;
         }
         public unsafe SecureString() {
             m_lockImpl = new Object();
@@ -24,9 +24,9 @@ namespace Chilkat {
             ClsSecureString* tmp_impl = Module1.ChilkatObjectRef_CppConstruct13();
             m_impl = tmp_impl;
             if (tmp_impl != null) {
-                Module1.apk((RefCountedObject*)tmp_impl);
+                Module1.IncRefCount((RefCountedObject*)tmp_impl);
             }
-            Module1.aep = 464;
+            Module1.LastCreatedClassId = 464;
         }
         /// <summary>
         /// Returns the raw native pointer without adding a reference, so the caller must not
@@ -46,7 +46,7 @@ namespace Chilkat {
                     return false;
                 }
                 else {
-                    return Module1.aoh((ClsBase*)tmp_impl);
+                    return Module1.GetLastMethodSuccess((ClsBase*)tmp_impl);
                 }
             }
             [param:MarshalAs(UnmanagedType.U1)]
@@ -55,7 +55,7 @@ namespace Chilkat {
                 tmp_impl = m_impl;
                 // Setting the flag is silently ignored when no native object exists.
                 if (tmp_impl != null) {
-                    Module1.aog((ClsBase*)tmp_impl, value);
+                    Module1.SetLastMethodSuccess((ClsBase*)tmp_impl, value);
                 }
             }
         }

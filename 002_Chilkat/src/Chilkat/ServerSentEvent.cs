@@ -28,8 +28,8 @@ namespace Chilkat
 			m_lockImpl = new Object();
 			// A null impl is accepted and kept, and every member checks m_impl first, so such a
 			// wrapper reports false, 0 or null instead of failing.
-			if (m_impl != null) Module1.apk((RefCountedObject *)m_impl);
-			Module1.aep = 4;
+			if (m_impl != null) Module1.IncRefCount((RefCountedObject *)m_impl);
+			Module1.LastCreatedClassId = 4;
 			}
 
 
@@ -39,9 +39,9 @@ namespace Chilkat
 		public unsafe ServerSentEvent()
 			{
 			m_lockImpl = new Object();
-			m_impl = Module1.gnx();
-			if (m_impl != null) Module1.apk((RefCountedObject *)m_impl);
-			Module1.aep = 4;
+			m_impl = Module1.ServerSentEvent_Create();
+			if (m_impl != null) Module1.IncRefCount((RefCountedObject *)m_impl);
+			Module1.LastCreatedClassId = 4;
 			}
 
 
@@ -53,9 +53,9 @@ namespace Chilkat
 		/// Used for error checking and reporting when setting properties via a Chilkat COM/ActiveX object. Default is false.
 		/// </summary>
 		public unsafe bool LastMethodSuccess {
-			get { return (m_impl == null) ? false : Module1.aoh((ClsBase *)m_impl); }
+			get { return (m_impl == null) ? false : Module1.GetLastMethodSuccess((ClsBase *)m_impl); }
 			// When there is no native object, the assigned value is silently dropped.
-			set { if (m_impl != null) Module1.aog((ClsBase *)m_impl, value); }
+			set { if (m_impl != null) Module1.SetLastMethodSuccess((ClsBase *)m_impl, value); }
 			}
 
 		//  OUTPUT PROPERTIES 
@@ -65,7 +65,7 @@ namespace Chilkat
 		/// </summary>
 		public unsafe int Retry {
 			// Reads 0 when there is no native object.
-			get { return (m_impl == null) ? 0 : Module1.gnt((ClsServerSentEvent *)m_impl); }
+			get { return (m_impl == null) ? 0 : Module1.ServerSentEvent_getRetry((ClsServerSentEvent *)m_impl); }
 			}
 
 		/// <summary>

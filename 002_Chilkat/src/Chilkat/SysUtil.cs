@@ -19,7 +19,7 @@ namespace Chilkat {
                 // On a null allocation, impl stays null.
                 if (mem != null)
                 {
-                    impl = Module1.ggr(mem);
+                    impl = Module1.SysUtil_Construct(mem);
                 }
                 constructed = true;
             }

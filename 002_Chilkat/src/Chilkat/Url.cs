@@ -25,9 +25,9 @@ namespace Chilkat
 			if (m_impl != null)
 			{
 				// Keep track of the number of references to this C++ instance.
-				Module1.apk((RefCountedObject *)m_impl);
+				Module1.IncRefCount((RefCountedObject *)m_impl);
 			}
-			Module1.aep = 4;
+			Module1.LastCreatedClassId = 4;
 
 		}
 
@@ -41,9 +41,9 @@ namespace Chilkat
 			if (m_impl != null)
 			{
 				// Keep track of the number of references to this C++ instance.
-				Module1.apk((RefCountedObject *)m_impl);
+				Module1.IncRefCount((RefCountedObject *)m_impl);
 			}
-			Module1.aep = 4;
+			Module1.LastCreatedClassId = 4;
 
 		}
 		private object m_lockImpl;
@@ -67,13 +67,13 @@ namespace Chilkat
 				if (tmp == null) {
 					return false;
 				}
-				return Module1.aoh((ClsBase *)tmp);
+				return Module1.GetLastMethodSuccess((ClsBase *)tmp);
 			}
 			set {
 				ClsUrl *tmp;
 				tmp = m_impl;
 				if (tmp != null) {
-					Module1.aog((ClsBase *)tmp,value);
+					Module1.SetLastMethodSuccess((ClsBase *)tmp,value);
 				}
 			}
 		}

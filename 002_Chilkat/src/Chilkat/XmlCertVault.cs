@@ -42,7 +42,7 @@ namespace Chilkat {
 					m_impl = (ClsXmlCertVault *)impl;
 					m_lockImpl = new object();
 					if (m_impl != null) {
-						Module1.apk((RefCountedObject *)m_impl);
+						Module1.IncRefCount((RefCountedObject *)m_impl);
 					}
 		
 					// When auto-init is enabled, the sockets and string-buffer modes are set
@@ -67,7 +67,7 @@ namespace Chilkat {
 					ClsXmlCertVault *tmp_m_impl = Module1._ckxwCreateXmlCertVault32();
 					m_impl = tmp_m_impl;
 					if (m_impl != null) {
-						Module1.apk((RefCountedObject *)m_impl);
+						Module1.IncRefCount((RefCountedObject *)m_impl);
 					}
 				}
 
@@ -94,7 +94,7 @@ namespace Chilkat {
 					return false;
 				}
 
-				return Module1.aoh((ClsBase *)impl);
+				return Module1.GetLastMethodSuccess((ClsBase *)impl);
 			}
 				[param: MarshalAs(UnmanagedType.U1)]
 			set {
@@ -103,7 +103,7 @@ namespace Chilkat {
 				impl = (ClsXmlCertVault *)m_impl;
 				if (impl != null) {
 					// Setting the flag on a null vault is silently ignored.
-					Module1.aog((ClsBase *)impl, value);
+					Module1.SetLastMethodSuccess((ClsBase *)impl, value);
 				}
 			}
 		}
