@@ -8,5 +8,5 @@ internal struct ClsAccounts
     /// <summary>
     /// Opaque layout: Size = 704 sets the byte size, not this one field.
     /// </summary>
-    private long hom;
+    private long storage;
 }

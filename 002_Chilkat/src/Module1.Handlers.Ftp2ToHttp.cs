@@ -30,7 +30,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ck_FireCMM(_Ftp2Callback* c, ClsTask* pClsTask)
+    internal static unsafe void ck_FireTaskCompleted(_Ftp2Callback* c, ClsTask* pClsTask)
     {
         // A null task raises no event and adds no reference.
         if (pClsTask != null)
@@ -312,7 +312,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ck_FireCMM(_GzipCallback* c, ClsTask* pClsTask)
+    internal static unsafe void ck_FireTaskCompleted(_GzipCallback* c, ClsTask* pClsTask)
     {
         if (pClsTask != null)
         {
@@ -376,7 +376,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ck_FireCMM(_HttpCallback* c, ClsTask* pClsTask)
+    internal static unsafe void ck_FireTaskCompleted(_HttpCallback* c, ClsTask* pClsTask)
     {
         if (pClsTask != null)
         {

@@ -61,7 +61,7 @@ namespace Chilkat
         /// <summary>
         /// Releases this wrapper's reference on its engine object, once.
         /// </summary>
-        private unsafe void iwu()
+        private unsafe void DisposeManaged()
         {
             lock (m_lockImpl)
             {
@@ -71,19 +71,19 @@ namespace Chilkat
             }
         }
 
-        private void iwv()
+        private void DisposeUnmanaged()
         {
-            iwu();
+            DisposeManaged();
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing)
-            {iwu();}
+            {DisposeManaged();}
             else
             {
-                iwv();
+                DisposeUnmanaged();
             }
 
         }

@@ -74,7 +74,7 @@ namespace Chilkat {
         /// <summary>
         /// Releases this wrapper's reference on its engine object, once.
         /// </summary>
-        private unsafe void jpi()
+        private unsafe void DisposeManaged()
         {
             lock (m_lockImpl)
             {
@@ -84,22 +84,22 @@ namespace Chilkat {
             }
         }
 
-        private void jpj()
+        private void DisposeUnmanaged()
         {
-            jpi();
+            DisposeManaged();
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // True means an explicit Dispose call; false means the finalizer path.
-            if (A_0)
+            if (disposing)
             {
-                jpi();
+                DisposeManaged();
             }
             else
             {
-                jpj();
+                DisposeUnmanaged();
             }
         }
 

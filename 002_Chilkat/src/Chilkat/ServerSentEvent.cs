@@ -82,7 +82,7 @@ namespace Chilkat
 		/// <summary>
 		/// Releases this wrapper's reference on its engine object, once.
 		/// </summary>
-		private unsafe void jdh()
+		private unsafe void DisposeManaged()
 		{
 			lock (m_lockImpl)
 			{
@@ -92,9 +92,9 @@ namespace Chilkat
 			}
 		}
 
-		private void jdi()
+		private void DisposeUnmanaged()
 		{
-			jdh();
+			DisposeManaged();
 		}
 
 		[HandleProcessCorruptedStateExceptions]
@@ -102,11 +102,11 @@ namespace Chilkat
 			{
 			if (disposing)
 				{
-				jdh();
+				DisposeManaged();
 				}
 			else
 				{
-				jdi();
+				DisposeUnmanaged();
 				}
 			}
 

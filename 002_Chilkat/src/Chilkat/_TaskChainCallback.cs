@@ -8,6 +8,6 @@ namespace Chilkat {
         /// <summary>
         /// Opaque layout: Size = 32 sets the byte size, not this one field.
         /// </summary>
-        private long ikq;
+        private long storage;
     }
 }
