@@ -125,7 +125,7 @@ internal unsafe partial class Module1 {
 			// turns out null and no event is raised.
 			IncRefCount((RefCountedObject*)pClsTask);
 			// The Task wrapper is built from the same native pointer that was passed to IncRefCount.
-			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
 			IntPtr ptrCheck;
 			ptrCheck = new IntPtr(*((int*)c + 5));
 			GCHandle gch;
@@ -273,7 +273,7 @@ internal unsafe partial class Module1 {
 	unsafe internal static void OnCompressionTaskCompleted(Chilkat._CompressionCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
 			IncRefCount((RefCountedObject*)pClsTask);
-			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
 			IntPtr ptrCheck;
 			ptrCheck = new IntPtr(*((int*)c + 5));
 			GCHandle gch;
@@ -417,7 +417,7 @@ internal unsafe partial class Module1 {
 	unsafe internal static void OnCrypt2TaskCompleted(Chilkat._Crypt2Callback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
 			IncRefCount((RefCountedObject*)pClsTask);
-			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
 			IntPtr ptrCheck;
 			ptrCheck = new IntPtr(*((int*)c + 5));
 			GCHandle gch;
@@ -559,7 +559,7 @@ internal unsafe partial class Module1 {
 	unsafe internal static void OnDkimTaskCompleted(Chilkat._DkimCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
 			IncRefCount((RefCountedObject*)pClsTask);
-			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
 			IntPtr ptrCheck;
 			ptrCheck = new IntPtr(*((int*)c + 5));
 			GCHandle gch;
@@ -701,7 +701,7 @@ internal unsafe partial class Module1 {
 	unsafe internal static void OnDnsTaskCompleted(Chilkat._DnsCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
 			IncRefCount((RefCountedObject*)pClsTask);
-			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+			Chilkat.TaskCompletedEventArgs e = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
 			IntPtr ptrCheck;
 			ptrCheck = new IntPtr(*((int*)c + 5));
 			GCHandle gch;

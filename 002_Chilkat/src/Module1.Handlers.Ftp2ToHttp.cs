@@ -41,7 +41,7 @@ internal partial class Module1
             // Task wraps the same native object pointer. The reference added above is taken before
             // the target check, so every non-null task passed in gains one reference, whether or
             // not an event is raised.
-            TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Task((void*)pClsTask));
+            TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Task(pClsTask));
             IntPtr pCallbackData = new IntPtr(*(int*)((byte*)c + 20));
             GCHandle hCb = (GCHandle)pCallbackData;
             if (hCb.Target != null)
@@ -319,7 +319,7 @@ internal partial class Module1
             // Bump the reference count of the shared object...
             IncRefCount((RefCountedObject*)pClsTask);
 
-            TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Task((void*)pClsTask));
+            TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Task(pClsTask));
             IntPtr pCallbackData = new IntPtr(*(int*)((byte*)c + 20));
             GCHandle hCb = (GCHandle)pCallbackData;
             if (hCb.Target != null)
@@ -383,7 +383,7 @@ internal partial class Module1
             // Bump the reference count of the shared object...
             IncRefCount((RefCountedObject*)pClsTask);
 
-            TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Task((void*)pClsTask));
+            TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Task(pClsTask));
             IntPtr pCallbackData = new IntPtr(*(int*)((byte*)c + 20));
             GCHandle hCb = (GCHandle)pCallbackData;
             if (hCb.Target != null)

@@ -119,7 +119,7 @@ partial class Module1
         if (obj != null)
         {
             // The wrapper holds the same native task pointer that IncRefCount just received.
-            TaskCompletedEventArgs ev = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+            TaskCompletedEventArgs ev = new TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
             obj.FireTaskCompleted(obj, ev);
         }
 
@@ -221,7 +221,7 @@ partial class Module1
         Imap obj = gcHandle.Target as Imap;
         if (obj != null)
         {
-            TaskCompletedEventArgs ev = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+            TaskCompletedEventArgs ev = new TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
             obj.FireTaskCompleted(obj, ev);
         }
 
@@ -321,7 +321,7 @@ partial class Module1
         Js obj = gcHandle.Target as Js;
         if (obj != null)
         {
-            TaskCompletedEventArgs ev = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+            TaskCompletedEventArgs ev = new TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
             obj.FireTaskCompleted(obj, ev);
         }
 
@@ -398,7 +398,7 @@ partial class Module1
         MailMan obj = gcHandle.Target as MailMan;
         if (obj != null)
         {
-            TaskCompletedEventArgs ev = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+            TaskCompletedEventArgs ev = new TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
             obj.FireTaskCompleted(obj, ev);
         }
 
@@ -516,7 +516,7 @@ partial class Module1
         Mcp obj = gcHandle.Target as Mcp;
         if (obj != null)
         {
-            TaskCompletedEventArgs ev = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+            TaskCompletedEventArgs ev = new TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
             obj.FireTaskCompleted(obj, ev);
         }
 

@@ -90,7 +90,7 @@ internal partial class Module1 {
       Chilkat.Mht sender;
       System.IntPtr senderHandle;
       System.IntPtr checkHandle;
-      Chilkat.TaskCompletedEventArgs args = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void*)pClsTask));
+      Chilkat.TaskCompletedEventArgs args = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
       checkHandle = new System.IntPtr(*(int*)(((byte*)c + 20)));
       System.Runtime.InteropServices.GCHandle checkGc = (System.Runtime.InteropServices.GCHandle)checkHandle;
       if (checkGc.Target != null) {
@@ -237,7 +237,7 @@ internal partial class Module1 {
       Chilkat.OAuth2 sender;
       System.IntPtr senderHandle;
       System.IntPtr checkHandle;
-      Chilkat.TaskCompletedEventArgs args = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void*)pClsTask));
+      Chilkat.TaskCompletedEventArgs args = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
       checkHandle = new System.IntPtr(*(int*)(((byte*)c + 20)));
       System.Runtime.InteropServices.GCHandle checkGc = (System.Runtime.InteropServices.GCHandle)checkHandle;
       if (checkGc.Target != null) {
@@ -373,7 +373,7 @@ internal partial class Module1 {
       Chilkat.Pdf sender;
       System.IntPtr senderHandle;
       System.IntPtr checkHandle;
-      Chilkat.TaskCompletedEventArgs args = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void*)pClsTask));
+      Chilkat.TaskCompletedEventArgs args = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
       checkHandle = new System.IntPtr(*(int*)(((byte*)c + 20)));
       System.Runtime.InteropServices.GCHandle checkGc = (System.Runtime.InteropServices.GCHandle)checkHandle;
       if (checkGc.Target != null) {
@@ -508,7 +508,7 @@ internal partial class Module1 {
       Chilkat.PrivateKey sender;
       System.IntPtr senderHandle;
       System.IntPtr checkHandle;
-      Chilkat.TaskCompletedEventArgs args = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void*)pClsTask));
+      Chilkat.TaskCompletedEventArgs args = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
       checkHandle = new System.IntPtr(*(int*)(((byte*)c + 20)));
       System.Runtime.InteropServices.GCHandle checkGc = (System.Runtime.InteropServices.GCHandle)checkHandle;
       if (checkGc.Target != null) {
@@ -642,7 +642,7 @@ internal partial class Module1 {
       Chilkat.Rest sender;
       System.IntPtr senderHandle;
       System.IntPtr checkHandle;
-      Chilkat.TaskCompletedEventArgs args = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task((void*)pClsTask));
+      Chilkat.TaskCompletedEventArgs args = new Chilkat.TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
       checkHandle = new System.IntPtr(*(int*)(((byte*)c + 20)));
       System.Runtime.InteropServices.GCHandle checkGc = (System.Runtime.InteropServices.GCHandle)checkHandle;
       if (checkGc.Target != null) {

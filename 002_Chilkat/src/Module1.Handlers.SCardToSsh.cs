@@ -47,7 +47,7 @@ unsafe internal static void OnSCardTaskCompleted(_SCardCallback* c, ClsTask *pCl
 	// Extend the lifetime of the ClsTask until the object can be reconstructed.
 	Module1.IncRefCount((RefCountedObject*)pClsTask);
 	// Create a new C# TaskCompletedEventArgs object, passing the struct fields
-	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
 	GCHandle _g0 = (GCHandle)_hand;
 	if (_g0.Target == null) return;
@@ -161,7 +161,7 @@ unsafe internal static void OnSFtpTaskCompleted(_SFtpCallback* c, ClsTask *pClsT
 	// Extend the lifetime of the ClsTask until the object can be reconstructed.
 	Module1.IncRefCount((RefCountedObject*)pClsTask);
 	// Create a new C# TaskCompletedEventArgs object, passing the struct fields
-	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
 	GCHandle _g0 = (GCHandle)_hand;
 	if (_g0.Target == null) return;
@@ -366,7 +366,7 @@ unsafe internal static void OnScpTaskCompleted(_ScpCallback* c, ClsTask *pClsTas
 	// Extend the lifetime of the ClsTask until the object can be reconstructed.
 	Module1.IncRefCount((RefCountedObject*)pClsTask);
 	// Create a new C# TaskCompletedEventArgs object, passing the struct fields
-	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
 	GCHandle _g0 = (GCHandle)_hand;
 	if (_g0.Target == null) return;
@@ -522,7 +522,7 @@ unsafe internal static void OnSecretsTaskCompleted(_SecretsCallback* c, ClsTask 
 	// Extend the lifetime of the ClsTask until the object can be reconstructed.
 	Module1.IncRefCount((RefCountedObject*)pClsTask);
 	// Create a new C# TaskCompletedEventArgs object, passing the struct fields
-	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
 	GCHandle _g0 = (GCHandle)_hand;
 	if (_g0.Target == null) return;
@@ -630,7 +630,7 @@ unsafe internal static void OnSocketTaskCompleted(_SocketCallback* c, ClsTask *p
 	// Extend the lifetime of the ClsTask until the object can be reconstructed.
 	Module1.IncRefCount((RefCountedObject*)pClsTask);
 	// Create a new C# TaskCompletedEventArgs object, passing the struct fields
-	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
 	GCHandle _g0 = (GCHandle)_hand;
 	if (_g0.Target == null) return;
@@ -785,7 +785,7 @@ unsafe internal static void OnSpiderTaskCompleted(_SpiderCallback* c, ClsTask *p
 	// Extend the lifetime of the ClsTask until the object can be reconstructed.
 	Module1.IncRefCount((RefCountedObject*)pClsTask);
 	// Create a new C# TaskCompletedEventArgs object, passing the struct fields
-	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task((void *)pClsTask));
+	TaskCompletedEventArgs e = new TaskCompletedEventArgs(new Chilkat.Task(pClsTask));
 	System.IntPtr _hand = new System.IntPtr(*(Int32*)((Byte*)c + 20));
 	GCHandle _g0 = (GCHandle)_hand;
 	if (_g0.Target == null) return;

@@ -12,7 +12,7 @@ internal partial class Module1
 			// One reference is added for every non-null task. This happens before the Task wrapper
 			// is built, and whether or not a target is found to receive the event.
 			IncRefCount((RefCountedObject*)pClsTask);
-			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task((void*)pClsTask));
+			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task(pClsTask));
 			// The callback block holds a GCHandle to its owning TrustedRoots at byte offset 20. It
 			// is read as a 32-bit int and rebuilt into a handle on every call. When Target is null
 			// the event is dropped without any error.
@@ -109,7 +109,7 @@ internal partial class Module1
 	unsafe internal static void UnixCompressTaskCompleted(_UnixCompressCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
 			IncRefCount((RefCountedObject*)pClsTask);
-			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task((void*)pClsTask));
+			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task(pClsTask));
 			if (((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target != null) {
 				UnixCompress target = (UnixCompress)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target;
 				((UnixCompress)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target).FireTaskCompleted(target, taskCompletedEventArgs);
@@ -186,7 +186,7 @@ internal partial class Module1
 	unsafe internal static void UploadTaskCompleted(_UploadCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
 			IncRefCount((RefCountedObject*)pClsTask);
-			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task((void*)pClsTask));
+			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task(pClsTask));
 			if (((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target != null) {
 				Upload target = (Upload)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target;
 				((Upload)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target).FireTaskCompleted(target, taskCompletedEventArgs);
@@ -261,7 +261,7 @@ internal partial class Module1
 	unsafe internal static void WebSocketTaskCompleted(_WebSocketCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
 			IncRefCount((RefCountedObject*)pClsTask);
-			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task((void*)pClsTask));
+			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task(pClsTask));
 			if (((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target != null) {
 				WebSocket target = (WebSocket)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target;
 				((WebSocket)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target).FireTaskCompleted(target, taskCompletedEventArgs);
@@ -336,7 +336,7 @@ internal partial class Module1
 	unsafe internal static void XmlDSigGenTaskCompleted(_XmlDSigGenCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
 			IncRefCount((RefCountedObject*)pClsTask);
-			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task((void*)pClsTask));
+			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task(pClsTask));
 			if (((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target != null) {
 				XmlDSigGen target = (XmlDSigGen)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target;
 				((XmlDSigGen)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target).FireTaskCompleted(target, taskCompletedEventArgs);
@@ -391,7 +391,7 @@ internal partial class Module1
 	unsafe internal static void ZipTaskCompleted(_ZipCallback* c, ClsTask* pClsTask) {
 		if (pClsTask != null) {
 			IncRefCount((RefCountedObject*)pClsTask);
-			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task((void*)pClsTask));
+			TaskCompletedEventArgs taskCompletedEventArgs = new TaskCompletedEventArgs(new Task(pClsTask));
 			if (((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target != null) {
 				Zip target = (Zip)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target;
 				((Zip)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)(((byte*)(c))+20))).Target).FireTaskCompleted(target, taskCompletedEventArgs);

@@ -29,7 +29,7 @@ public unsafe AuthUtil()
 
 public unsafe void *getImpl()
 {   
-    return (void *)m_impl;
+    return m_impl;
 }
 
 

@@ -39,8 +39,7 @@ namespace Chilkat {
 			m_lockImpl = new Object();
 
 			// Creation may return null; the wrapper then stays usable but inert.
-			ClsCertChain *obj = Module1.CertChain_Create();
-			m_impl = obj;
+			m_impl = Module1.CertChain_Create();
 			if (m_impl != null)
 			{
 			    Module1.IncRefCount((RefCountedObject *)m_impl);
@@ -55,7 +54,7 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe void *getImpl()
 		{
-			return (void *)m_impl;
+			return m_impl;
 		}
 
 		/// <summary>

@@ -31,7 +31,7 @@ namespace Chilkat
         unsafe public Formats()
         {
             m_lockImpl = new Object();
-            m_impl = (ClsFormats *)Module1.Formats_Create();
+            m_impl = Module1.Formats_Create();
             if (m_impl != null)
             	{Module1.IncRefCount((RefCountedObject *)m_impl)
             	;}
@@ -40,7 +40,7 @@ namespace Chilkat
 
         unsafe public void *getImpl()
         {
-            return (void *)m_impl;
+            return m_impl;
         }
 
 		public bool LastMethodSuccess {

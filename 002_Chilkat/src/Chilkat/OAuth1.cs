@@ -18,12 +18,11 @@ namespace Chilkat {
             m_impl = (ClsOAuth1 *)impl;
             m_lockImpl = new object();
 
-            ClsOAuth1* pObj = m_impl;
-            if (pObj != null)
+            if (m_impl != null)
             {
                 // An adopted pointer gets its own reference, so the caller keeps ownership of the
                 // reference it already held.
-                Module1.IncRefCount((RefCountedObject *)pObj);
+                Module1.IncRefCount((RefCountedObject *)m_impl);
             }
 
             Module1.LastCreatedClassId = 464;

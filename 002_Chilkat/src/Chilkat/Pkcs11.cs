@@ -57,8 +57,7 @@ namespace Chilkat {
 					m_lockImpl = new object();
 					// Creation can yield null; the null check below then leaves the wrapper inert
 					// instead of throwing.
-					ClsPkcs11 *tmp_m_impl = Module1._ckxwCreatePkcs1132();
-					m_impl = tmp_m_impl;
+					m_impl = Module1._ckxwCreatePkcs1132();
 					if (m_impl != null) {
 						Module1.IncRefCount((RefCountedObject *)m_impl);
 					}
@@ -67,7 +66,7 @@ namespace Chilkat {
 				/// <exclude/>
 				public unsafe void *getImpl()
 				{
-					return (void *)m_impl;
+					return m_impl;
 				}
 
 
@@ -82,7 +81,7 @@ namespace Chilkat {
 					// Marshalled as a one-byte value to match the native boolean.
 					[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				ClsPkcs11 *impl = (ClsPkcs11 *)m_impl;
+				ClsPkcs11 *impl = m_impl;
 				if (impl == null) {
 					// With no native object there was no successful call to report.
 					return false;
@@ -94,7 +93,7 @@ namespace Chilkat {
 			set {
 				ClsPkcs11 *impl;
 
-				impl = (ClsPkcs11 *)m_impl;
+				impl = m_impl;
 				if (impl != null) {
 					Module1.SetLastMethodSuccess((ClsBase *)impl, value);
 				}
@@ -110,7 +109,7 @@ namespace Chilkat {
 			get {
 				ClsPkcs11 *impl;
 
-				impl = (ClsPkcs11 *)m_impl;
+				impl = m_impl;
 				if (impl == null) {
 					// No native object means no token connection, so zero certificates.
 					return 0;

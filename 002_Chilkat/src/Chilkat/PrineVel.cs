@@ -48,7 +48,7 @@ namespace Chilkat
 		/// </summary>
 		public virtual unsafe void Dispose()
 		{
-			Module1.delete((void*)this.m_fs);
+			Module1.delete(this.m_fs);
 			this.m_fs = null;
 		}
 		/// <summary>

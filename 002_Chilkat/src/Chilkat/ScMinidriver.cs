@@ -11,12 +11,11 @@ namespace Chilkat {
         {
             this.m_impl = (ClsScMinidriver*)impl;
             this.m_lockImpl = new object();
-            ClsScMinidriver* created = this.m_impl;
-            if (created != null)
+            if (this.m_impl != null)
             {
                 // Takes a reference on the native object, so the wrapper shares it with whoever
                 // passed the pointer rather than owning it outright.
-                Module1.IncRefCount((RefCountedObject*)created);
+                Module1.IncRefCount((RefCountedObject*)this.m_impl);
             }
             Module1.LastCreatedClassId = 464;
         }
@@ -26,18 +25,17 @@ namespace Chilkat {
             this.m_lockImpl = new object();
             // A null result is tolerated; every member below then falls back to a default instead
             // of dereferencing it.
-            ClsScMinidriver* created = Module1.ScMinidriver_Create();
-            this.m_impl = created;
-            if (created != null)
+            this.m_impl = Module1.ScMinidriver_Create();
+            if (this.m_impl != null)
             {
-                Module1.IncRefCount((RefCountedObject*)created);
+                Module1.IncRefCount((RefCountedObject*)this.m_impl);
             }
             Module1.LastCreatedClassId = 464;
         }
 
         public unsafe void* getImpl()
         {
-            return (void*)this.m_impl;
+            return this.m_impl;
         }
 
         public unsafe bool LastMethodSuccess {

@@ -11,9 +11,8 @@ namespace Chilkat {
         public unsafe SecureString(void* impl) {
             m_impl = (ClsSecureString*)impl;
             m_lockImpl = new Object();
-            ClsSecureString* tmp_impl = m_impl;
-            if (tmp_impl != null) {
-                Module1.IncRefCount((RefCountedObject*)tmp_impl);
+            if (m_impl != null) {
+                Module1.IncRefCount((RefCountedObject*)m_impl);
             }
             Module1.LastCreatedClassId = 464;
         }
@@ -21,10 +20,9 @@ namespace Chilkat {
             m_lockImpl = new Object();
             // The native constructor may return null, in which case every property below falls
             // back to false or does nothing.
-            ClsSecureString* tmp_impl = Module1.ChilkatObjectRef_CppConstruct13();
-            m_impl = tmp_impl;
-            if (tmp_impl != null) {
-                Module1.IncRefCount((RefCountedObject*)tmp_impl);
+            m_impl = Module1.ChilkatObjectRef_CppConstruct13();
+            if (m_impl != null) {
+                Module1.IncRefCount((RefCountedObject*)m_impl);
             }
             Module1.LastCreatedClassId = 464;
         }
@@ -33,7 +31,7 @@ namespace Chilkat {
         /// release it.
         /// </summary>
         public unsafe void* getImpl() {
-            return (void*)m_impl;
+            return m_impl;
         }
         
         public unsafe bool LastMethodSuccess {

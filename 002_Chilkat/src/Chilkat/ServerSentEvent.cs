@@ -65,7 +65,7 @@ namespace Chilkat
 		/// </summary>
 		public unsafe int Retry {
 			// Reads 0 when there is no native object.
-			get { return (m_impl == null) ? 0 : Module1.ServerSentEvent_getRetry((ClsServerSentEvent *)m_impl); }
+			get { return (m_impl == null) ? 0 : Module1.ServerSentEvent_getRetry(m_impl); }
 			}
 
 		/// <summary>

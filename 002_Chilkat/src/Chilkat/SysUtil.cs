@@ -29,7 +29,7 @@ namespace Chilkat {
                 // deleted.
                 if (!constructed)
                 {
-                    Module1.delete((void*)mem);
+                    Module1.delete(mem);
                 }
             }
             m_impl = impl;

@@ -64,8 +64,7 @@ namespace Chilkat {
 					m_lockImpl = new object();
 					// A null result is tolerated: the reference is skipped and the wrapper reports
 					// failure from then on.
-					ClsXmlCertVault *tmp_m_impl = Module1._ckxwCreateXmlCertVault32();
-					m_impl = tmp_m_impl;
+					m_impl = Module1._ckxwCreateXmlCertVault32();
 					if (m_impl != null) {
 						Module1.IncRefCount((RefCountedObject *)m_impl);
 					}
@@ -74,7 +73,7 @@ namespace Chilkat {
 				/// <exclude/>
 				public unsafe void *getImpl()
 				{
-					return (void *)m_impl;
+					return m_impl;
 				}
 
 
@@ -88,7 +87,7 @@ namespace Chilkat {
 		public unsafe bool LastMethodSuccess {
 					[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				ClsXmlCertVault *impl = (ClsXmlCertVault *)m_impl;
+				ClsXmlCertVault *impl = m_impl;
 				if (impl == null) {
 					// A wrapper without a native vault always reports the last call as failed.
 					return false;
@@ -100,7 +99,7 @@ namespace Chilkat {
 			set {
 				ClsXmlCertVault *impl;
 
-				impl = (ClsXmlCertVault *)m_impl;
+				impl = m_impl;
 				if (impl != null) {
 					// Setting the flag on a null vault is silently ignored.
 					Module1.SetLastMethodSuccess((ClsBase *)impl, value);
