@@ -10,9 +10,9 @@ namespace Chilkat
 		private unsafe ClsFileSys* m_fs;
 		public unsafe FileSys()
 		{
-			// Allocates 360 bytes of native memory for the ClsFileSys counterpart; a null result
+			// Allocates native memory the size of the ClsFileSys counterpart; a null result
 			// leaves m_fs null rather than throwing here.
-			void* memory = Module1.@new(360u);
+			void* memory = Module1.@new((ulong)sizeof(ClsFileSys));
 			checked
 			{
 				ClsFileSys* m_fs;
