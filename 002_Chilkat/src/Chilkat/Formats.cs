@@ -22,8 +22,7 @@ namespace Chilkat
             m_lockImpl = new Object();
             
             if (m_impl != null)
-            	{Module1.IncRefCount((RefCountedObject *)m_impl)
-            	;}
+            	{Module1.IncRefCount((RefCountedObject *)m_impl);}
             Module1.LastCreatedClassId = 4;
         }
 
@@ -33,8 +32,7 @@ namespace Chilkat
             m_lockImpl = new Object();
             m_impl = Module1.Formats_Create();
             if (m_impl != null)
-            	{Module1.IncRefCount((RefCountedObject *)m_impl)
-            	;}
+            	{Module1.IncRefCount((RefCountedObject *)m_impl);}
             Module1.LastCreatedClassId = 4;
         }
 
@@ -52,8 +50,7 @@ namespace Chilkat
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set { unsafe {
-                    if (m_impl != null) {Module1.SetLastMethodSuccess((ClsBase *)m_impl, value)
-                    ;}
+                    if (m_impl != null) {Module1.SetLastMethodSuccess((ClsBase *)m_impl, value);}
 				}
 			}
 		}

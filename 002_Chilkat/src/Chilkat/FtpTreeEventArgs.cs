@@ -71,8 +71,7 @@ namespace Chilkat
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			if (disposing)
-			{ReleaseResources()
-			;}
+			{ReleaseResources();}
 
 		}
 
